@@ -1,0 +1,37 @@
+using Microsoft.ML;
+using Microsoft.ML.Data;
+
+using Microsoft.VisualBasic.FileIO;
+using System.Windows.Forms;
+using Microsoft.ML;
+using Microsoft.ML.Data;
+
+
+using static TestPredictionOutputRecord;
+using ComboBox = System.Windows.Forms.ComboBox;
+
+namespace Lottery_C_Sharp
+{
+    /// <summary>
+    /// Carries the arguments into a thread, because a ThreadStart delegate takes no parameters.
+    /// </summary>
+    class ThreadWithState
+    {
+        // State information used in the task.
+        public string path;
+        public MatchesMethods_LM mm;
+
+        // The constructor obtains the state information.
+        public ThreadWithState(MatchesMethods_LM class1, string text2)
+        {
+            mm = class1;
+            path = text2;
+        }
+
+        // The thread procedure writes the matches output to the given path.
+        public void ThreadProc()
+        {
+            mm.matchesOutput2(path);
+        }
+    }
+}
