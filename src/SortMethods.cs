@@ -1,19 +1,11 @@
-using Microsoft.ML;
-using Microsoft.ML.Data;
 using System;
 using System.Data.SQLite;
 using System.IO;
 using Microsoft.VisualBasic.FileIO;
 using System.Windows.Forms;
-using Microsoft.ML;
-using Microsoft.ML.Data;
-using Microsoft.ML.Trainers;
 
 using System.Linq;
 
-using static PredictionsMethods_LM;
-using PLplotNet;
-using static Sorting_Input_Window;
 using ComboBox = System.Windows.Forms.ComboBox;
 
 namespace Lottery_C_Sharp

@@ -1,10 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.Windows.Forms;
-using static Lottery_C_Sharp.OBRARO_Intnl;
 using ComboBox = System.Windows.Forms.ComboBox;
 
-using static HelperClass_Brushw;
 
 namespace Lottery_C_Sharp
 {

@@ -1,13 +1,8 @@
-using Microsoft.ML;
-using Microsoft.ML.Data;
 
 using Microsoft.VisualBasic.FileIO;
 using System.Windows.Forms;
-using Microsoft.ML;
-using Microsoft.ML.Data;
 
 
-using static TestPredictionOutputRecord;
 using ComboBox = System.Windows.Forms.ComboBox;
 
 namespace Lottery_C_Sharp
