@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
@@ -39,7 +40,7 @@ namespace Lottery_C_Sharp
         public string targetCulture = "";
         public bool doTranslate = true;
         public string appPathAll = documents + "\\Lottery Numbers All";
-        public string remoteSite = "http://lottery-numbers.example/numbers/";
+        public string remoteSite = ConfigurationManager.AppSettings["remoteSite"] ?? "http://lottery-numbers.example/numbers/";
 
         public string Game = "";
         public int Numbers;

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Linq;
 using System.IO;
 using System.Windows.Forms;
@@ -53,9 +54,9 @@ namespace Lottery_C_Sharp
 
         public static string appStartConfigFolder = appStartProgramFilesFolder + @"Config\";
 
-        public string remoteSiteNumbers = @"https://lottery.example/numbers/";
-        public string remoteSiteDownloads = @"https://lottery.example/downloads/";
-        public string remoteSiteVersion = @"https://lottery.example/versions/";
+        public string remoteSiteNumbers = ConfigurationManager.AppSettings["remoteSiteNumbers"] ?? @"https://lottery.example/numbers/";
+        public string remoteSiteDownloads = ConfigurationManager.AppSettings["remoteSiteDownloads"] ?? @"https://lottery.example/downloads/";
+        public string remoteSiteVersion = ConfigurationManager.AppSettings["remoteSiteVersion"] ?? @"https://lottery.example/versions/";
         public string versionFile = "LAE_Intnl_version.txt";
         private string[] files =
         {
