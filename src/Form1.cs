@@ -321,7 +321,15 @@ namespace Lottery_C_Sharp
 
         public static void GoToSite(string url)
         {
-            System.Diagnostics.Process.Start(url);
+            try
+            {
+                System.Diagnostics.Process.Start(url);
+            }
+            catch (Win32Exception)
+            {
+                // Where the system cannot open a URL itself (Mono), the desktop's opener is asked.
+                System.Diagnostics.Process.Start("xdg-open", url);
+            }
         }
 
         private void button6_Click(object sender, EventArgs e)
@@ -417,7 +425,7 @@ namespace Lottery_C_Sharp
             string game = comboBox1.Text;
             string option = comboBox2.SelectedIndex.ToString();
             Console.WriteLine("option = " + option);
-            string option2 = "Run the option";
+            string option2 = comboBox4.Text;
 
             Lottery g = new Lottery(game, option, this);
             if (g.GameFound)
@@ -495,7 +503,7 @@ namespace Lottery_C_Sharp
         }
 
         /// <summary>
-        /// The option arrives as comboBox2's selected index in text form, so "0" to "13" follow the
+        /// The option arrives as comboBox2's selected index in text form, so "0" to "14" follow the
         /// order of comboBox2's items. Reordering those items changes which method each number
         /// runs.
         /// </summary>
@@ -506,7 +514,7 @@ namespace Lottery_C_Sharp
             bool status_good = true;
             // check_status may start an update and return false. The chosen method then does not
             // run, but the option is still dispatched.
-            if (option != "Update Numbers")
+            if (option != "14")
             {
                 //Waiting for this to finish, 
                 //before the program does something else.
@@ -658,6 +666,9 @@ namespace Lottery_C_Sharp
             }
             else if (option == "13"){
                 openResultsFolder(outputFolder);
+            }
+            else if (option == "14"){
+                g.update();
             }
 
             return;
@@ -912,7 +923,7 @@ namespace Lottery_C_Sharp
         {
             // The message names the games the listed site does not cover.
             MessageBox.Show("The following website has the latest numbers histories" + " for all 23 games except:"+" Lotto America"  +"; Brazilian Quina, TimeMania, and LotoMania");
-            System.Diagnostics.Process.Start("http://www.lotteryextreme.com/");
+            GoToSite("http://www.lotteryextreme.com/");
         }
     }
 }

@@ -800,7 +800,15 @@ namespace Lottery_C_Sharp
         }
         public static void GoToSite(string url)
         {
-            Process.Start(url);
+            try
+            {
+                Process.Start(url);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                // Where the system cannot open a URL itself (Mono), the desktop's opener is asked.
+                Process.Start("xdg-open", url);
+            }
 
         }
         public void check_for_updates()
