@@ -1,0 +1,28 @@
+-- Matches_Stats.db: the statistics of the last Find Matching Combinations run of each game,
+-- written by Utilities.editMatchesStatsDB; readMatchesStatsDB reads PCTLESSTHAN2 for the report.
+CREATE TABLE Matches_Stats (Game TEXT PRIMARY KEY, ITERATIONS INTEGER NOT NULL, MATCHESTOTAL INTEGER NOT NULL, LESSTHAN2 INTEGER NOT NULL, PCTLESSTHAN2 INTEGER NOT NULL, TOTALDRAWS INTEGER NOT NULL);
+INSERT INTO Matches_Stats VALUES
+    ('USA Powerball', 0, 0, 0, 0, 0),
+    ('USA Mega Millions', 0, 0, 0, 0, 0),
+    ('USA Lucky For Life', 0, 0, 0, 0, 0),
+    ('USA Cash4Life', 0, 0, 0, 0, 0),
+    ('USA Lotto America', 0, 0, 0, 0, 0),
+    ('USA New York Take 5', 0, 0, 0, 0, 0),
+    ('USA New York Pick 10', 0, 0, 0, 0, 0),
+    ('USA Massachusetts Mass Cash', 0, 0, 0, 0, 0),
+    ('Canadian 6/49', 0, 0, 0, 0, 0),
+    ('Canadian Lotto Max', 0, 0, 0, 0, 0),
+    ('Canadian Lottario', 0, 0, 0, 0, 0),
+    ('Canadian Ontario 49', 0, 0, 0, 0, 0),
+    ('Australian Powerball', 0, 0, 0, 0, 0),
+    ('Australian Oz Lotto', 0, 0, 0, 0, 0),
+    ('Australian Monday Lotto', 0, 0, 0, 0, 0),
+    ('Australian Wednesday Lotto', 0, 0, 0, 0, 0),
+    ('Australian Saturday Lotto', 0, 0, 0, 0, 0),
+    ('European EuroMillions', 0, 0, 0, 0, 0),
+    ('European EuroJackpot', 0, 0, 0, 0, 0),
+    ('European Viking Lotto', 0, 0, 0, 0, 0),
+    ('Brazilian Mega Sena', 0, 0, 0, 0, 0),
+    ('Brazilian Quina', 0, 0, 0, 0, 0),
+    ('Brazilian TimeMania', 0, 0, 0, 0, 0),
+    ('Brazilian LotoMania', 0, 0, 0, 0, 0);
