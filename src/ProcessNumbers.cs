@@ -881,9 +881,10 @@ namespace Lottery_C_Sharp
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
 
             WebClient client = new WebClient();
-            // DownloadFile throws on failure, and update catches that with its own message. The
-            // success box below only appears after a completed download.
-            client.DownloadFile(uri, filename);
+            // DownloadData throws on failure before anything is written, so the old history file
+            // stays, and update catches that with its own message. The success box below only
+            // appears after a completed download.
+            File.WriteAllBytes(filename, client.DownloadData(uri));
             MessageBox.Show("Download finished.");
             }
 

@@ -915,7 +915,9 @@ namespace Lottery_C_Sharp
             string downloadTo = remoteSiteDownloads + inputFile;
             string saveTo = path + inputFile;
             WebClient client = new WebClient();
-            client.DownloadFile(downloadTo, saveTo);
+            // The file is written only once the whole download has arrived, so a failed download
+            // leaves the old database in place (DownloadFile would delete it).
+            File.WriteAllBytes(saveTo, client.DownloadData(downloadTo));
             return;
         }
         public bool checkDBFileDate(string path)
