@@ -22,6 +22,7 @@ namespace Lottery_C_Sharp
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.contentsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.introductionToAppToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.checkForUpdatesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.downloadAllTheHistoryFIlesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -76,6 +77,7 @@ namespace Lottery_C_Sharp
             // 
             this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.contentsToolStripMenuItem,
+            this.introductionToAppToolStripMenuItem,
             this.aboutToolStripMenuItem,
             this.checkForUpdatesToolStripMenuItem,
             this.downloadAllTheHistoryFIlesToolStripMenuItem,
@@ -91,6 +93,12 @@ namespace Lottery_C_Sharp
             this.contentsToolStripMenuItem.Name = "contentsToolStripMenuItem";
             resources.ApplyResources(this.contentsToolStripMenuItem, "contentsToolStripMenuItem");
             this.contentsToolStripMenuItem.Click += new System.EventHandler(this.contentsToolStripMenuItem_Click);
+            // 
+            // introductionToAppToolStripMenuItem
+            // 
+            this.introductionToAppToolStripMenuItem.Name = "introductionToAppToolStripMenuItem";
+            resources.ApplyResources(this.introductionToAppToolStripMenuItem, "introductionToAppToolStripMenuItem");
+            this.introductionToAppToolStripMenuItem.Click += new System.EventHandler(this.introductionToAppToolStripMenuItem_Click);
             // 
             // aboutToolStripMenuItem
             // 
@@ -267,6 +275,7 @@ namespace Lottery_C_Sharp
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem contentsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem introductionToAppToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem checkForUpdatesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem visitWebsiteToolStripMenuItem;
