@@ -2,6 +2,10 @@
 -- columns by position and Config.do_Config gives each position its meaning, so keep the order.
 -- No history is shipped, so no range change falls inside it: each game's limits are its current
 -- ones and the LastChangeDrawNumber columns are 0.
+-- XBallPrevLimit, NumsFilter/XBallFilter and RandomLimit equal the current limits for the same
+-- reason. Extra balls count only when the player picks them (GameBalls = XBalls); a drawn bonus
+-- ball is not kept. The 20-number games: CheckMatchesInputSize and GamePickSize are the pick size
+-- (10 for Pick 10, 50 for LotoMania), UpdateInputSize the 20 drawn numbers; LotoMania runs 0-99.
 CREATE TABLE Config (
     Game TEXT PRIMARY KEY,
     Numbers INTEGER NOT NULL,
