@@ -38,8 +38,15 @@ namespace Lottery_C_Sharp.Tests
             server.BeginErrorReadLine();
             for (int i = 0; i < 100; i++)
             {
-                try { new TcpClient("127.0.0.1", port).Close(); break; }
-                catch (SocketException) { System.Threading.Thread.Sleep(100); }
+                try
+                {
+                    new TcpClient("127.0.0.1", port).Close();
+                    break;
+                }
+                catch (SocketException)
+                {
+                    System.Threading.Thread.Sleep(100);
+                }
             }
             string url = "http://127.0.0.1:" + port + "/";
             SetSettings(url);
