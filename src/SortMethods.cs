@@ -146,6 +146,10 @@ namespace Lottery_C_Sharp
         {
             bool rec = false;
 
+            sort(sortsizeInput);
+            outputSort();
+            rec = true;
+
             return rec;
         }
 
