@@ -45,7 +45,8 @@ namespace Lottery_C_Sharp
             sm.sortsizeInput = size;
             if (sm.sortNumbersTask())
             {
-                System.Diagnostics.Process.Start("Notepad.exe", sm.c.outputFolderGame + "sortnums.txt");
+                // Quoted, so that the spaces and backslashes of the path reach Notepad as they are.
+                System.Diagnostics.Process.Start("Notepad.exe", "\"" + sm.c.outputFolderGame + "sortnums.txt\"");
             }
             Close();
         }
