@@ -11,12 +11,19 @@ namespace Lottery_C_Sharp.Tests
     /// Averages through Lottery as Form1 calls them, on histories written here, and the fields
     /// that CombosMethods reads from AnalysisMethods.
     /// </summary>
-    public class AnalysisTests
+    public class AnalysisTests : IDisposable
     {
+        private readonly bool seeSelectDraws = Form1.seeSelectDraws;
+
         public AnalysisTests()
         {
             TestEnv.UseOutputFolder();
             Form1.seeSelectDraws = false;
+        }
+
+        public void Dispose()
+        {
+            Form1.seeSelectDraws = seeSelectDraws;
         }
 
         /// <summary>
