@@ -215,7 +215,7 @@ namespace Lottery_C_Sharp
                 this.randomNumbersSize = 50;
                 this.matchesFindRandom();
             }
-            else if (this.Game == "Usa New York Pick 10")
+            else if (this.Game == "USA New York Pick 10")
             {
                 this.randomCurrLimit = 80;
                 this.randomNumbersSize = 10;
