@@ -166,7 +166,10 @@ namespace Lottery_C_Sharp
             resources.GetString("comboBox2.Items10"),
             resources.GetString("comboBox2.Items11"),
             resources.GetString("comboBox2.Items12"),
-            resources.GetString("comboBox2.Items13")});
+            resources.GetString("comboBox2.Items13"),
+            resources.GetString("comboBox2.Items14"),
+            resources.GetString("comboBox2.Items15"),
+            resources.GetString("comboBox2.Items16")});
             this.comboBox2.Name = "comboBox2";
             // 
             // comboBox3

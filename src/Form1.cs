@@ -631,6 +631,24 @@ namespace Lottery_C_Sharp
                 gc = false;
             }
 
+            else if (option == "15")
+            {
+                MethodName = g.randomAnalyze;
+                file = "randomnumbers.txt";
+                run_it = true;
+                gc = true;
+            }
+
+            else if (option == "16")
+            {
+                // randomAnalyze2 returns false once its dialog is up; the dialog opens
+                // randomanalyze.txt itself when the run ends.
+                MethodName = g.randomAnalyze2;
+                file = "randomanalyze.txt";
+                run_it = true;
+                gc = true;
+            }
+
 
 
 
