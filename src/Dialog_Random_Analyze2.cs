@@ -5,7 +5,7 @@ namespace Lottery_C_Sharp
 {
     /// <summary>
     /// Asks how many random sets Random Numbers Analysis 2 generates (10,000 to 50,000 in steps of
-    /// 10,000, at most BEST_COMBOS_LIMIT), runs the analysis and opens randomanalyze.txt.
+    /// 5,000, at most BEST_COMBOS_LIMIT), runs the analysis and opens randomanalyze.txt.
     /// </summary>
     public class Dialog_Random_Analyze2 : Form
     {
@@ -21,7 +21,7 @@ namespace Lottery_C_Sharp
         {
             InitializeComponent();
             rm = owner;
-            for (int n = 10000; n <= RandomMethods.BEST_COMBOS_LIMIT; n += 10000)
+            for (int n = 10000; n <= RandomMethods.BEST_COMBOS_LIMIT; n += 5000)
             {
                 comboBox1.Items.Add(n.ToString());
             }
