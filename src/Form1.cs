@@ -503,7 +503,7 @@ namespace Lottery_C_Sharp
         }
 
         /// <summary>
-        /// The option arrives as comboBox2's selected index in text form, so "0" to "14" follow the
+        /// The option arrives as comboBox2's selected index in text form, so "0" to "16" follow the
         /// order of comboBox2's items. Reordering those items changes which method each number
         /// runs.
         /// </summary>
@@ -637,6 +637,24 @@ namespace Lottery_C_Sharp
                 file = "";
                 run_it = true;
                 gc = false;
+            }
+
+            else if (option == "15")
+            {
+                MethodName = g.randomAnalyze;
+                file = "randomnumbers.txt";
+                run_it = true;
+                gc = true;
+            }
+
+            else if (option == "16")
+            {
+                // randomAnalyze2 returns false once its dialog is up; the dialog opens
+                // randomanalyze.txt itself when the run ends.
+                MethodName = g.randomAnalyze2;
+                file = "randomanalyze.txt";
+                run_it = true;
+                gc = true;
             }
 
 
