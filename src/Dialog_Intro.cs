@@ -29,6 +29,7 @@ namespace Lottery_C_Sharp
             this.textBox1.Size = new System.Drawing.Size(500, 330);
             this.textBox1.Multiline = true;
             this.textBox1.ReadOnly = true;
+            this.textBox1.TabStop = false;
             this.textBox1.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.textBox1.Text =
                 "Lottery Analyzer Expert International analyzes the numbers history of 24 lottery games.\r\n\r\n" +

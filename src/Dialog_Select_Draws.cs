@@ -5,7 +5,7 @@ namespace Lottery_C_Sharp
 {
     /// <summary>
     /// Asks how many of the most recent draws the calculations include. It is shown modeless;
-    /// ProcessNumbers.selectDraws waits until OK or Cancel sets done.
+    /// ProcessNumbers.selectDraws waits until closing it sets done.
     /// </summary>
     public class Dialog_Select_Draws : Form
     {
@@ -53,14 +53,20 @@ namespace Lottery_C_Sharp
             }
             c.draws = n;
 
-            done = true;
             Close();
         }
 
         private void Cancel_Click(object sender, EventArgs e)
         {
-            done = true;
             Close();
+        }
+
+        /// <summary>
+        /// OK, Cancel and the window's close box all end the wait loop; only OK changes the draws.
+        /// </summary>
+        private void Dialog_Select_Draws_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            done = true;
         }
 
         private void InitializeComponent()
@@ -74,17 +80,17 @@ namespace Lottery_C_Sharp
             // label1
             // 
             this.label1.Location = new System.Drawing.Point(12, 12);
-            this.label1.Size = new System.Drawing.Size(400, 40);
+            this.label1.Size = new System.Drawing.Size(400, 48);
             // 
             // textBox1
             // 
-            this.textBox1.Location = new System.Drawing.Point(12, 58);
+            this.textBox1.Location = new System.Drawing.Point(12, 66);
             this.textBox1.Size = new System.Drawing.Size(100, 20);
             this.textBox1.Name = "textBox1";
             // 
             // OK
             // 
-            this.OK.Location = new System.Drawing.Point(256, 92);
+            this.OK.Location = new System.Drawing.Point(256, 100);
             this.OK.Size = new System.Drawing.Size(75, 25);
             this.OK.Text = "OK";
             this.OK.Name = "OK";
@@ -92,7 +98,7 @@ namespace Lottery_C_Sharp
             // 
             // Cancel
             // 
-            this.Cancel.Location = new System.Drawing.Point(337, 92);
+            this.Cancel.Location = new System.Drawing.Point(337, 100);
             this.Cancel.Size = new System.Drawing.Size(75, 25);
             this.Cancel.Text = "Cancel";
             this.Cancel.Name = "Cancel";
@@ -102,12 +108,11 @@ namespace Lottery_C_Sharp
             // 
             this.AcceptButton = this.OK;
             this.CancelButton = this.Cancel;
-            this.ClientSize = new System.Drawing.Size(424, 129);
+            this.ClientSize = new System.Drawing.Size(424, 137);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.textBox1);
             this.Controls.Add(this.OK);
             this.Controls.Add(this.Cancel);
-            this.ControlBox = false;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -115,6 +120,7 @@ namespace Lottery_C_Sharp
             this.TopMost = true;
             this.Text = "Select number of draws";
             this.Name = "Dialog_Select_Draws";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Dialog_Select_Draws_FormClosed);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

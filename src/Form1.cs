@@ -355,7 +355,7 @@ namespace Lottery_C_Sharp
             string res = System.Windows.Forms.Application.StartupPath;
             res = res + "\\ProgramFiles\\License\\CC license.txt";
 
-            System.Diagnostics.Process.Start("Notepad.exe", res);
+            System.Diagnostics.Process.Start("Notepad.exe", "\"" + res + "\"");
         }
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
@@ -754,7 +754,8 @@ namespace Lottery_C_Sharp
                         // cleared so that the next run opens Notepad again.
                         if (!(Form1.gridView))
                         {
-                            Process.Start("Notepad.exe", path);
+                            // Quoted, as openInputFile does, so the path reaches Notepad whole.
+                            Process.Start("Notepad.exe", "\"" + path + "\"");
                         }
                         else
                         {
@@ -786,7 +787,7 @@ namespace Lottery_C_Sharp
                 {
                     if (path != "")
                     {
-                        Process.Start("Notepad.exe", path);
+                        Process.Start("Notepad.exe", "\"" + path + "\"");
                     }
                 }
                 else
@@ -856,7 +857,7 @@ namespace Lottery_C_Sharp
                 string s2 = System.IO.Path.GetDirectoryName(openFileDialog.FileName);
                 // The selected file is rebuilt from its directory and name and opened in Notepad.
                 string final_ = s2 + "\\" + s1;
-                Process.Start("Notepad.exe", final_);
+                Process.Start("Notepad.exe", "\"" + final_ + "\"");
 
 
             }
