@@ -11,7 +11,7 @@ namespace Lottery_C_Sharp.Tests
     /// The main window's jobs: first Start, dates, draw selection, Update Numbers, Notepad and web
     /// pages, Help dialogs. Each works on a USA Powerball history written here.
     /// </summary>
-    public class MainWindowJobsTests
+    public class MainWindowJobsTests : IDisposable
     {
         private const string Game = "USA Powerball";
 
@@ -24,10 +24,19 @@ namespace Lottery_C_Sharp.Tests
             "01/17/2025   2   4   6   8  10   11"
         };
 
+        private readonly bool showIntro = Form1.show_intro;
+        private readonly bool seeSelectDraws = Form1.seeSelectDraws;
+
         public MainWindowJobsTests()
         {
             TestEnv.UseOutputFolder();
             new Config(Game);
+        }
+
+        public void Dispose()
+        {
+            Form1.show_intro = showIntro;
+            Form1.seeSelectDraws = seeSelectDraws;
         }
 
         private static string HistoryFile => Config.inputFolder + "usa_powerball_numbers.txt";
