@@ -45,7 +45,7 @@ namespace Lottery_C_Sharp
 
             if (rm.randomAnalyze2Task())
             {
-                System.Diagnostics.Process.Start("Notepad.exe", rm.outputFolderGame + "randomanalyze.txt");
+                System.Diagnostics.Process.Start("Notepad.exe", "\"" + rm.outputFolderGame + "randomanalyze.txt\"");
             }
             Close();
         }
