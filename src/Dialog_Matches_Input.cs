@@ -66,7 +66,7 @@ namespace Lottery_C_Sharp
             // label1
             // 
             this.label1.Location = new System.Drawing.Point(12, 15);
-            this.label1.Size = new System.Drawing.Size(300, 30);
+            this.label1.Size = new System.Drawing.Size(300, 32);
             this.label1.Name = "label1";
             this.label1.Text = "List the matching combinations of numbers in which order?";
             // 

@@ -75,25 +75,25 @@ namespace Lottery_C_Sharp
             // 
             this.progressBar1.Location = new System.Drawing.Point(12, 12);
             this.progressBar1.Name = "progressBar1";
-            this.progressBar1.Size = new System.Drawing.Size(360, 23);
+            this.progressBar1.Size = new System.Drawing.Size(460, 23);
             // 
             // textBox1
             // 
             this.textBox1.Location = new System.Drawing.Point(12, 46);
             this.textBox1.Name = "textBox1";
             this.textBox1.ReadOnly = true;
-            this.textBox1.Size = new System.Drawing.Size(280, 20);
+            this.textBox1.Size = new System.Drawing.Size(380, 20);
             // 
             // textBox2
             // 
-            this.textBox2.Location = new System.Drawing.Point(302, 46);
+            this.textBox2.Location = new System.Drawing.Point(402, 46);
             this.textBox2.Name = "textBox2";
             this.textBox2.ReadOnly = true;
             this.textBox2.Size = new System.Drawing.Size(70, 20);
             // 
             // button1
             // 
-            this.button1.Location = new System.Drawing.Point(135, 80);
+            this.button1.Location = new System.Drawing.Point(235, 80);
             this.button1.Name = "button1";
             this.button1.Size = new System.Drawing.Size(75, 23);
             this.button1.Text = "OK";
@@ -102,7 +102,7 @@ namespace Lottery_C_Sharp
             // 
             // button2
             // 
-            this.button2.Location = new System.Drawing.Point(216, 80);
+            this.button2.Location = new System.Drawing.Point(316, 80);
             this.button2.Name = "button2";
             this.button2.Size = new System.Drawing.Size(75, 23);
             this.button2.Text = "Start";
@@ -111,7 +111,7 @@ namespace Lottery_C_Sharp
             // 
             // button3
             // 
-            this.button3.Location = new System.Drawing.Point(297, 80);
+            this.button3.Location = new System.Drawing.Point(397, 80);
             this.button3.Name = "button3";
             this.button3.Size = new System.Drawing.Size(75, 23);
             this.button3.Text = "Cancel";
@@ -120,7 +120,7 @@ namespace Lottery_C_Sharp
             // 
             // Dialog_Utilities_DoTask
             // 
-            this.ClientSize = new System.Drawing.Size(384, 115);
+            this.ClientSize = new System.Drawing.Size(484, 115);
             this.Controls.Add(this.button3);
             this.Controls.Add(this.button2);
             this.Controls.Add(this.button1);
