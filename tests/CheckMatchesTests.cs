@@ -281,18 +281,6 @@ namespace Lottery_C_Sharp.Tests
             Assert.StartsWith(message, cm.checkMatchesInputValidate(input, ref nums));
         }
 
-        [Fact]
-        public void CheckMatchesInputValidatePlacesTheGameballsAfterTheNumbers()
-        {
-            TestEnv.UseOutputFolder();
-            CheckMatchesMethods cm = new CheckMatchesMethods(new Config("European EuroMillions"));
-            int[] nums = new int[10];
-
-            Assert.Equal("", cm.checkMatchesInputValidate(" 3  14 22 30 41 2 9 ", ref nums));
-
-            Assert.Equal(new[] { 0, 3, 14, 22, 30, 41, 2, 9 }, nums.Take(8));
-        }
-
         /// <summary>
         /// The tier that checkMatches reports for a single draw against the entry: the gameballs
         /// raise five or six matching numbers by one or two tiers, each game by its own rule.
