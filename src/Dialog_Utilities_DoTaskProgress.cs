@@ -48,7 +48,6 @@ namespace Lottery_C_Sharp
             // Dialog_Utilities_DoTaskProgress
             // 
             this.ClientSize = new System.Drawing.Size(324, 104);
-            this.ControlBox = false;
             this.Controls.Add(this.textBox1);
             this.Controls.Add(this.pBar1);
             this.Controls.Add(this.label1);
