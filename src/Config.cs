@@ -942,7 +942,7 @@ namespace Lottery_C_Sharp
                 {
                     cm.checkNumbersOutput();
                     string s = cm.outputFolderGame + "checknumbers.txt";
-                    System.Diagnostics.Process.Start("Notepad.exe", s);
+                    System.Diagnostics.Process.Start("Notepad.exe", "\"" + s + "\"");
                 }
             }
 

@@ -40,7 +40,7 @@ namespace Lottery_C_Sharp
 
             if (mm.matchesTask())
             {
-                System.Diagnostics.Process.Start("Notepad.exe", mm.matchesPath);
+                System.Diagnostics.Process.Start("Notepad.exe", "\"" + mm.matchesPath + "\"");
             }
             Close();
         }

@@ -72,7 +72,7 @@ namespace Lottery_C_Sharp
 
             if (mm.matchesTask())
             {
-                System.Diagnostics.Process.Start("Notepad.exe", mm.outputPath);
+                System.Diagnostics.Process.Start("Notepad.exe", "\"" + mm.outputPath + "\"");
             }
             Close();
         }
