@@ -2287,13 +2287,14 @@ namespace Lottery_C_Sharp
             {
                 int n1 = i * XBallSortRange;
 
+                // The single block of a short history covers all its draws.
+                if (flag) {
+                    n1 = c.draws;
+                }
+
                 // Blocks longer than the draws since the last game change stop the output.
                 if (n1 > DrawCountLast) {
                     break;
-                }
-
-                if (flag) {
-                    n1 = c.draws;
                 }
 
                 if (flag) {
