@@ -139,15 +139,8 @@ namespace Lottery_C_Sharp.Tests
 
             List<string> seen = Run(() =>
             {
-                try
-                {
-                    TestEnv.AllControls(d).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
-                }
-                catch (System.ComponentModel.Win32Exception)
-                {
-                    // No Notepad.exe on PATH: the report is written before it is opened.
-                }
-                return true;
+                TestEnv.AllControls(d).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                return d.IsDisposed;
             });
 
             Assert.Contains(seen, s => s.Contains("total combinations were found"));
