@@ -1496,7 +1496,7 @@ namespace Lottery_C_Sharp
             }
 
             output.Close();
-            Process.Start("Notepad.exe", path_output);
+            Process.Start("Notepad.exe", "\"" + path_output + "\"");
 
             return;
         }

@@ -37,7 +37,7 @@ namespace Lottery_C_Sharp
             Hide();
             if (cm.gameballsTask())
             {
-                System.Diagnostics.Process.Start("Notepad.exe", cm.outputFolderGame + cm.combosGameballsPath);
+                System.Diagnostics.Process.Start("Notepad.exe", "\"" + cm.outputFolderGame + cm.combosGameballsPath + "\"");
             }
             Close();
         }

@@ -73,7 +73,7 @@ namespace Lottery_C_Sharp
             Hide();
             if (cm.combosTask())
             {
-                System.Diagnostics.Process.Start("Notepad.exe", cm.outputFolderGame + cm.combosOutputPath);
+                System.Diagnostics.Process.Start("Notepad.exe", "\"" + cm.outputFolderGame + cm.combosOutputPath + "\"");
             }
             Close();
         }
