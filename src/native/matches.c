@@ -10,113 +10,16 @@
  * exactly it; the rows used are in matches_k_draws, never past the table's limit. iterations is
  * the number of pairs. Mode 1 sorts each table by total, highest first; mode 2 by the numbers.
  */
-#include <stdlib.h>
-#include <string.h>
+#include "match_tables.h"
 
 #define NUMS_COLS 21   /* Config.nums is [DRAWS_LIMIT + 1, 21] */
 
 /* MatchesMethods.MATCHES_2_LIMIT .. MATCHES_8_LIMIT */
 static const int limits[9] = { 0, 0, 30000, 86000, 30000, 500, 500, 500, 100 };
 
-typedef struct
-{
-    int *rows;       /* the C# table, row-major, k + 3 columns */
-    int k;
-    int cols;
-    int limit;
-    int used;
-    int *slots;      /* hash of the rows: row index, 0 when empty */
-    unsigned mask;
-} table;
-
-static int sort_k, sort_cols, sort_by_total;
-
-/// Hashes the k values of a combination.
-static unsigned hash_set(const int *set, int k)
-{
-    unsigned h = 2166136261u;
-    int x;
-
-    for (x = 0; x < k; x++)
-    {
-        h = (h ^ (unsigned)set[x]) * 16777619u;
-    }
-    return h;
-}
-
-static int table_open(table *t, int *rows, int k)
-{
-    unsigned size = 1;
-
-    t->rows = rows;
-    t->k = k;
-    t->cols = k + 3;
-    t->limit = limits[k];
-    t->used = 0;
-    while (size < (unsigned)t->limit * 2)
-    {
-        size <<= 1;
-    }
-    t->mask = size - 1;
-    t->slots = (int *)calloc(size, sizeof(int));
-    return t->slots != NULL;
-}
-
-/// Counts one pair for the combination set[0..k-1], adding its row when the table has room.
-static void table_add(table *t, const int *set)
-{
-    unsigned h = hash_set(set, t->k) & t->mask;
-    int x;
-
-    while (t->slots[h] != 0)
-    {
-        int *row = t->rows + t->slots[h] * t->cols;
-
-        if (memcmp(row + 1, set, t->k * sizeof(int)) == 0)
-        {
-            row[t->k + 1]++;
-            return;
-        }
-        h = (h + 1) & t->mask;
-    }
-    if (t->used < t->limit)
-    {
-        int *row;
-
-        t->used++;
-        row = t->rows + t->used * t->cols;
-        for (x = 0; x < t->k; x++)
-        {
-            row[x + 1] = set[x];
-        }
-        row[t->k + 1] = 1;
-        t->slots[h] = t->used;
-    }
-}
-
-/// Orders rows by total, highest first, or by their numbers.
-static int compare_rows(const void *a, const void *b)
-{
-    const int *ra = (const int *)a, *rb = (const int *)b;
-    int x;
-
-    if (sort_by_total && ra[sort_k + 1] != rb[sort_k + 1])
-    {
-        return ra[sort_k + 1] > rb[sort_k + 1] ? -1 : 1;
-    }
-    for (x = 1; x <= sort_k; x++)
-    {
-        if (ra[x] != rb[x]) return ra[x] < rb[x] ? -1 : 1;
-    }
-    return 0;
-}
-
 static void table_close(table *t, int mode, int *draws_out)
 {
-    sort_k = t->k;
-    sort_cols = t->cols;
-    sort_by_total = (mode == 1);
-    qsort(t->rows + t->cols, t->used, t->cols * sizeof(int), compare_rows);
+    table_sort(t, mode == 1);
     *draws_out = t->used;
     free(t->slots);
 }
@@ -141,7 +44,7 @@ void matches(int mode, int draws, int *nums, int numbers, int gameballs, int *xb
     }
     for (k = 2; k <= 8; k++)
     {
-        if (!table_open(&tables[k], rows[k], k))
+        if (!table_open(&tables[k], rows[k], k, limits[k]))
         {
             ok = 0;
             break;

@@ -8,8 +8,7 @@
  * table by total, highest first; otherwise by the numbers. When randomnubers is the draws array
  * itself (Brazilian Quina, USA New York Take 5) its rows are 21 wide, else 51.
  */
-#include <stdlib.h>
-#include <string.h>
+#include "match_tables.h"
 
 #define NUMS_COLS 21     /* Config.nums is [DRAWS_LIMIT + 1, 21] */
 #define RANDOM_COLS 51   /* MatchesMethods_LM.randomNumbers is [RANDOM_LIMIT, 51] */
@@ -19,99 +18,6 @@ typedef unsigned long long u64;
 /* MatchesMethods_LM.MATCHES_2_LIMIT .. MATCHES_20_LIMIT */
 static const int limits[21] = { 0, 0, 30000, 86000, 30000, 500, 1000000, 150000, 20000, 1000, 50,
     500000, 350000, 200000, 100000, 30000, 10000, 2000, 200, 50, 50 };
-
-typedef struct
-{
-    int *rows;       /* the C# table, row-major, k + 3 columns */
-    int k;
-    int cols;
-    int limit;
-    int used;
-    int *slots;      /* hash of the rows: row index, 0 when empty */
-    unsigned mask;
-} table;
-
-static int sort_k, sort_by_total;
-
-/// Hashes the k values of a combination.
-static unsigned hash_set(const int *set, int k)
-{
-    unsigned h = 2166136261u;
-    int x;
-
-    for (x = 0; x < k; x++)
-    {
-        h = (h ^ (unsigned)set[x]) * 16777619u;
-    }
-    return h;
-}
-
-static int table_open(table *t, int *rows, int k)
-{
-    unsigned size = 1;
-
-    t->rows = rows;
-    t->k = k;
-    t->cols = k + 3;
-    t->limit = limits[k];
-    t->used = 0;
-    while (size < (unsigned)t->limit * 2)
-    {
-        size <<= 1;
-    }
-    t->mask = size - 1;
-    t->slots = (int *)calloc(size, sizeof(int));
-    return t->slots != NULL;
-}
-
-/// Counts one comparison for the combination set[0..k-1], adding its row when the table has room.
-static void table_add(table *t, const int *set)
-{
-    unsigned h = hash_set(set, t->k) & t->mask;
-    int x;
-
-    while (t->slots[h] != 0)
-    {
-        int *row = t->rows + t->slots[h] * t->cols;
-
-        if (memcmp(row + 1, set, t->k * sizeof(int)) == 0)
-        {
-            row[t->k + 1]++;
-            return;
-        }
-        h = (h + 1) & t->mask;
-    }
-    if (t->used < t->limit)
-    {
-        int *row;
-
-        t->used++;
-        row = t->rows + t->used * t->cols;
-        for (x = 0; x < t->k; x++)
-        {
-            row[x + 1] = set[x];
-        }
-        row[t->k + 1] = 1;
-        t->slots[h] = t->used;
-    }
-}
-
-/// Orders rows by total, highest first, or by their numbers.
-static int compare_rows(const void *a, const void *b)
-{
-    const int *ra = (const int *)a, *rb = (const int *)b;
-    int x;
-
-    if (sort_by_total && ra[sort_k + 1] != rb[sort_k + 1])
-    {
-        return ra[sort_k + 1] > rb[sort_k + 1] ? -1 : 1;
-    }
-    for (x = 1; x <= sort_k; x++)
-    {
-        if (ra[x] != rb[x]) return ra[x] < rb[x] ? -1 : 1;
-    }
-    return 0;
-}
 
 void matches_lm(int begin, int end, int draws, int *nums, int numbers, int randomnumsize, int *randomnubers, int sortbit,
     int *matches_2_draws, int *matches_3_draws, int *matches_4_draws, int *matches_5_draws,
@@ -148,7 +54,7 @@ void matches_lm(int begin, int end, int draws, int *nums, int numbers, int rando
     {
         if (k >= begin && k <= end)
         {
-            if (!table_open(&tables[k], rows[k], k))
+            if (!table_open(&tables[k], rows[k], k, limits[k]))
             {
                 ok = 0;
                 break;
@@ -221,13 +127,11 @@ void matches_lm(int begin, int end, int draws, int *nums, int numbers, int rando
         }
     }
 
-    sort_by_total = (sortbit == 1);
     for (k = 2; k <= 20; k++)
     {
         if (open[k])
         {
-            sort_k = k;
-            qsort(tables[k].rows + tables[k].cols, tables[k].used, tables[k].cols * sizeof(int), compare_rows);
+            table_sort(&tables[k], sortbit == 1);
             *counts[k] = ok ? tables[k].used : 0;
             free(tables[k].slots);
         }
