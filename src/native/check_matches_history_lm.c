@@ -4,38 +4,11 @@
  * of shared numbers goes in column 1 of row i and how many rows reached it in column 2 (0 and 0
  * when no row shares a number). Row 0 and column 0 of every array are never used.
  */
-#include <stdlib.h>
-#include <string.h>
+#include "bit_sets.h"
 
 #define NUMS_COLS 21     /* Config.nums is [DRAWS_LIMIT + 1, 21] */
 #define RANDOM_COLS 51   /* CheckMatchesMethods.randomNumbers is [RANDOM_LIMIT, 50 + 1] */
 #define COMBOS_COLS 3    /* CheckMatchesMethods.checkMatchesHistCombos is [DRAWS_LIMIT + 1, 3] */
-
-typedef unsigned long long u64;
-
-/// Sets one bit per value of row[1..n] in bits (w words). 0 is a real number here.
-static void to_bits(u64 *bits, int w, const int *row, int n)
-{
-    int k;
-
-    memset(bits, 0, w * sizeof(u64));
-    for (k = 1; k <= n; k++)
-    {
-        bits[row[k] >> 6] |= 1ULL << (row[k] & 63);
-    }
-}
-
-/// Counts the values two bit sets share.
-static int shared(const u64 *a, const u64 *b, int w)
-{
-    int x, c = 0;
-
-    for (x = 0; x < w; x++)
-    {
-        c += __builtin_popcountll(a[x] & b[x]);
-    }
-    return c;
-}
 
 int check_matches_history_lm(int draws_limit, int nums, int randomsize, int *random_numbers, int *numbers, int total_numbers, int *checkMatchesHistCombos)
 {

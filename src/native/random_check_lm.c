@@ -5,38 +5,11 @@
  * many sets reached it in max_numbers[i, 2] (0 and 0 when nothing is shared). 0 is a real
  * number in the 0-99 game. Row 0 and column 0 are never used; percents is left as it is.
  */
-#include <stdlib.h>
-#include <string.h>
+#include "bit_sets.h"
 
 #define COMBOS_COLS 51   /* RandomMethods.bestCombos is [50001, 51] */
 #define NUMS_COLS 21     /* Config.nums is [DRAWS_LIMIT + 1, 21] */
 #define MAX_COLS 3       /* RandomMethods.max_nums is [20001, 3] */
-
-typedef unsigned long long u64;
-
-/// Sets one bit per value of row[1..n] in bits (w words).
-static void to_bits(u64 *bits, int w, const int *row, int n)
-{
-    int k;
-
-    memset(bits, 0, w * sizeof(u64));
-    for (k = 1; k <= n; k++)
-    {
-        bits[row[k] >> 6] |= 1ULL << (row[k] & 63);
-    }
-}
-
-/// Counts the values two bit sets share.
-static int shared(const u64 *a, const u64 *b, int w)
-{
-    int x, c = 0;
-
-    for (x = 0; x < w; x++)
-    {
-        c += __builtin_popcountll(a[x] & b[x]);
-    }
-    return c;
-}
 
 int rand_check_lm(int nums, int randomsize, int *combos, int combos_totals, int *numbers, int numbers_total, int *max_numbers, float *percents)
 {
