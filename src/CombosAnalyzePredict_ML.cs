@@ -12,8 +12,9 @@ namespace Lottery_C_Sharp
     /// The ML.NET routine of the "Predict" average matches. For each train/test pair that
     /// CombosMethods.printCombosAnalyzePrecict writes in ML\Data\ (1: match levels, 2: match
     /// counts), it trains a regression of num1, the newest value of a window, from num2..num10 on
-    /// the train rows, predicts the test rows and writes the predictions and the metrics to
-    /// ML\combos_analyze_predict.txt. It runs on a worker task, so it touches no controls.
+    /// the train rows, predicts the test rows and the next value, and writes the predictions and
+    /// the metrics to ML\combos_analyze_predict.txt. It runs on a worker task, so it touches no
+    /// controls.
     /// </summary>
     public class CombosAnalyzePredict_ML
     {
@@ -41,6 +42,12 @@ namespace Lottery_C_Sharp
 
         private string path_output;
         private string path_data;
+
+        /// <summary>
+        /// The predicted next value of each file: index 1 the match level, 2 the match count. They
+        /// stay 0 when there is nothing to train on.
+        /// </summary>
+        public float[] Next = new float[3];
 
         public CombosAnalyzePredict_ML(string outputFolderGame)
         {
@@ -101,6 +108,14 @@ namespace Lottery_C_Sharp
                     output.WriteLine((i + 1).ToString().PadRight(7) + testRows[i].num1.ToString().PadRight(10) + scores[i].ToString("0.##"));
                 }
                 output.WriteLine();
+
+                // The next window: num2..num10 are the nine newest values, num1..num9 of the last
+                // test row, and num1 is the value to predict.
+                HistoryWindow last = testRows[testRows.Count - 1];
+                HistoryWindow next = new HistoryWindow { num2 = last.num1, num3 = last.num2, num4 = last.num3, num5 = last.num4,
+                    num6 = last.num5, num7 = last.num6, num8 = last.num7, num9 = last.num8, num10 = last.num9 };
+                Next[f] = ml.Model.CreatePredictionEngine<HistoryWindow, HistoryPrediction>(model).Predict(next).Score;
+                output.WriteLine("Predicted next value    " + Next[f].ToString("0.##") + "\r\n");
 
                 if (png)
                 {

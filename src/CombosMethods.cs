@@ -897,13 +897,16 @@ namespace Lottery_C_Sharp
 
         /// <summary>
         /// The "png" argument is passed to the ML.NET routine together with the game folder, which
-        /// is where it reads the CSVs.
+        /// is where it reads the CSVs. Its predicted next match level and count become
+        /// analyzeNumbers and analyzeCount, rounded as combosAnalyze rounds.
         /// </summary>
         public void combosAnalyzePredict_ML()
         {
             string[] arg_out = { "png" };
             CombosAnalyzePredict_ML m = new CombosAnalyzePredict_ML(outputFolderGame);
             m.MainMethod(arg_out);
+            analyzeNumbers = (int)Math.Round((double)m.Next[1], MidpointRounding.AwayFromZero);
+            analyzeCount = (int)Math.Round((double)m.Next[2], MidpointRounding.AwayFromZero);
         }
 
         /// <summary>

@@ -263,18 +263,21 @@ namespace Lottery_C_Sharp.Tests
         }
 
         [Fact]
-        public void PredictWithPredictedAverageMatchesLeavesThePredictions()
+        public void PredictWithPredictedAverageMatchesKeepsTheRowsAtThePredictedLevel()
         {
-            Config c = LoadGame("USA Powerball", 40).c;
+            Config c = LoadGame("USA Powerball", 80).c;
             CombosMethods cm = Combos(c, "Predict", 1, 5000, "Predict");
 
             Run(cm.combosTask);
 
-            Assert.True(File.Exists(c.outputFolderGame + "combos_predict.txt"));
             string predictions = File.ReadAllText(c.outputFolderGame + "ML/combos_analyze_predict.txt");
             Assert.Contains("Match levels", predictions);
             Assert.Contains("Match counts", predictions);
-            Assert.Contains("Predicted", predictions);
+            Assert.Contains("Predicted next value    ", predictions);
+            List<int[]> rows = ReportRows(c.outputFolderGame + "combos_predict.txt");
+            Assert.NotEmpty(rows);
+            Assert.All(rows, r => Assert.Equal(cm.analyzeNumbers, r[c.Numbers]));
+            Assert.InRange(cm.analyzeNumbers, 1, c.Numbers);
             Assert.True(File.Exists(c.outputFolderGame + "ML/combos_analyze_predict1.png"));
         }
     }
