@@ -243,7 +243,7 @@ namespace Lottery_C_Sharp
 
 		    if ( this.Numbers == 20 ) 
             {
-			    n = this.Numbers_lm;
+			    n = this.CheckMatchesInputSize;
             }
 
             result = "";

@@ -785,11 +785,11 @@ namespace Lottery_C_Sharp
                         {
                             continue;
                         }
-                        seeSelectDraws = false;
+                        c.seeNoSelectDraws = true;
                         // The history is reloaded just before the append, so c.draws counts the
-                        // rows already in the file and the new row gets the next index. Clearing
-                        // seeSelectDraws here does not stop the prompt, because readNumbersHistory
-                        // reloads that field from Form1.
+                        // rows already in the file and the new row gets the next index. Setting
+                        // seeNoSelectDraws keeps readNumbersHistory from asking for a draw count,
+                        // so the reload keeps all the rows.
                         this.readNumbersHistory();
 
                         this.updateInputConvert(Temp1);

@@ -373,7 +373,7 @@ namespace Lottery_C_Sharp
             }
             // Integer division drops the fraction. For example, 2000 sets of 5 picks from 1..39
             // give 10000 / 39 = 256.
-            rng_avg = rng_count / NumCurrLimit + plus_one;
+            rng_avg = rng_count / (NumCurrLimit + plus_one);
 
 
             Random r = new Random();

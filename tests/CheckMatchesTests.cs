@@ -272,6 +272,7 @@ namespace Lottery_C_Sharp.Tests
         [InlineData("USA Powerball", "1 2 3 4 4 6", "Some of the numbers were equal.")]
         [InlineData("European EuroMillions", "1 2 3 4 5 6 6", "The Game balls were equal.")]
         [InlineData("Brazilian LotoMania", "-1 1 2 3 4 5 6 7 8 9 10 11 12 13 14 15 16 17 18 19 20 21 22 23 24 25 26 27 28 29 30 31 32 33 34 35 36 37 38 39 40 41 42 43 44 45 46 47 48 49", "The entered numbers were out of range.")]
+        [InlineData("Brazilian LotoMania", "0 1 2 3 4 5 6 7 8 9 10 11 12 13 14 15 16 17 18 19 20 21 22 23 24 25 26 27 28 29 30 31 32 33 34 35 36 37 38 39 40 41 42 43 44 45 46 47 68 68", "Some of the numbers were equal.")]
         public void CheckMatchesInputValidateRefusesBadEntries(string game, string input, string message)
         {
             TestEnv.UseOutputFolder();

@@ -204,15 +204,31 @@ namespace Lottery_C_Sharp.Tests
                     return "OK";
                 }
                 if (TestEnv.Text(f).Contains("add some more")) return draws.Count > 0 ? "Yes" : "No";
+                if (TestEnv.Text(f).Contains("how many draws")) return "Yes";
                 return NoOrOk(f);
+            };
+            // Yes to the draw-count prompt, and the last one of the two draws chosen.
+            Timer choose = new Timer { Interval = 100 };
+            choose.Tick += (s, e) =>
+            {
+                Dialog_Select_Draws d = Application.OpenForms.OfType<Dialog_Select_Draws>().FirstOrDefault(x => x.Visible);
+                if (d == null) return;
+                d.textBox1.Text = "1";
+                ((Button)d.Controls.Find("OK", true)[0]).PerformClick();
             };
 
             using (Form1 f = MainWindow(14))
             using (Answerer a = new Answerer(answer))
+            using (choose)
             {
                 Assert.Equal("Update Numbers", ((ComboBox)f.Controls.Find("comboBox2", true)[0]).Text);
+                Form1.seeSelectDraws = true;
+                choose.Start();
                 Start(f);
+
+                Assert.Single(a.Seen, s => s.Contains("how many draws"));
             }
+            Assert.Equal(new[] { "3", "4" }, File.ReadAllLines(HistoryFile).Skip(4).Select(l => l.Split(' ')[0]));
 
             Form1.seeSelectDraws = false;
             Lottery g = new Lottery(Game, "0", null);
@@ -293,7 +309,7 @@ namespace Lottery_C_Sharp.Tests
                 AboutBox1 about = Application.OpenForms.OfType<AboutBox1>().Single();
                 string text = TestEnv.Text(about);
                 Assert.Contains("Lottery Analyzer Expert International", text);
-                Assert.Contains("Version 1.0.0", text);
+                Assert.Contains("Version 12.7.0.0", text);
                 Assert.Contains("Copyright ©", text);
                 Assert.Contains("Lottery numbers analysis", text);
                 ((Button)about.Controls.Find("okButton", true)[0]).PerformClick();

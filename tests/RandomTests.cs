@@ -58,6 +58,11 @@ namespace Lottery_C_Sharp.Tests
                 Assert.Equal(counts.OrderBy(x => x), counts);
                 Assert.Contains("Total = 5000000 numbers generated", lines.Skip(last));
                 Assert.Equal(8, lines.Count(l => l.StartsWith("This is the result of generating")));
+
+                // LotoMania's 0..99 has 100 numbers: 2000 sets of 20 average 400 a number.
+                RandomMethods lotoMania = new RandomMethods(new Config("Brazilian LotoMania"));
+                lotoMania.randomGenerator(2000);
+                Assert.Equal(400, lotoMania.rng_avg);
             }
         }
 
