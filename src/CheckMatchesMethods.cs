@@ -868,9 +868,9 @@ namespace Lottery_C_Sharp
 			// below then covers 105 draws because both ends are included.
 			k = this.drawingsPerWeek * 52;
 
-			// When the history is shorter than a year, the window is capped at draws - 1 so the
+			// When the history is a year or shorter, the window is capped at draws - 1 so the
 			// loop stops at draw 1 and never reaches index 0.
-			if ( k > this.c.draws ) 
+			if ( k >= this.c.draws ) 
             {
 				k = this.c.draws - 1;
             }
@@ -1147,7 +1147,7 @@ namespace Lottery_C_Sharp
 			Temp3 = this.drawingsPerWeek * 52;
 
 
-			if ( Temp3 > this.c.draws ) 
+			if ( Temp3 >= this.c.draws ) 
             {
 				Temp3 = this.c.draws - 1;
             }
@@ -2099,7 +2099,7 @@ namespace Lottery_C_Sharp
         /// <summary>
         /// Compares draw i's game balls with the entered balls at check_nums[Numbers + 1] and
         /// [Numbers + 2]. For two-ball games the result is 0 when none match, 1 when exactly one
-        /// matches, and 2 when both match in order. For single-ball games the result is 3 for a
+        /// matches, and 2 when both match, in either order. For single-ball games the result is 3 for a
         /// five-number game match and 4 for a six- or seven-number game match. A value of -1 means
         /// no ball match, or a layout not listed here.
         /// </summary>
@@ -2127,7 +2127,7 @@ namespace Lottery_C_Sharp
 					    return result;
                     }
 
-				    if ( this.c.xball[i] == check_nums[6] && this.c.xball2[i] == check_nums[7] ) 
+				    if ( ( this.c.xball[i] == check_nums[6] && this.c.xball2[i] == check_nums[7] ) || ( this.c.xball[i] == check_nums[7] && this.c.xball2[i] == check_nums[6] ) ) 
                     {
 					    result = 2;
 				    }

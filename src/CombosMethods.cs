@@ -180,6 +180,7 @@ namespace Lottery_C_Sharp
             doCombosPredict  	 = false;
             doCombosRandom   	 = false;
             doCombosOffset       = false; 
+            doCombosAnalysis     = false;
             combosOutputAllNumbers = false;
             
             // combosOK was just set to true, so this early return is never taken.
@@ -674,9 +675,10 @@ namespace Lottery_C_Sharp
                 an = an + chk.checkMatchesHistCombos[p, 1];
             }
 
-            // This rounds half away from zero. For example, an = 123 and t = 50 gives 2.46, which
+            // The loop above reads t + 1 draws, so the sum is divided by t + 1. This rounds half
+            // away from zero. For example, an = 123 over t + 1 = 51 draws gives 2.41, which
             // becomes 2, and 2.5 would become 3.
-            an2 = (int)Math.Round((double)an/t, MidpointRounding.AwayFromZero);
+            an2 = (int)Math.Round((double)an/(t + 1), MidpointRounding.AwayFromZero);
 
             analyzeNumbers = an2;
 
@@ -695,7 +697,8 @@ namespace Lottery_C_Sharp
                 }
             }
 
-            ac2 = (int)Math.Round((double)t2/an_count, MidpointRounding.AwayFromZero);
+            // No draw at the average level gives an average count of 0.
+            ac2 = an_count == 0 ? 0 : (int)Math.Round((double)t2/an_count, MidpointRounding.AwayFromZero);
 
             analyzeCount = ac2;
             Console.WriteLine("an = " + analyzeNumbers.ToString() + "\n\nac = " + analyzeCount.ToString());
@@ -741,14 +744,14 @@ namespace Lottery_C_Sharp
 
             for (i = 1; i <= combosTotal; i++) {
                 // t1 counts the rows at the average level. Because of rounding, the average level
-                // may not occur in any row.
+                // may not occur in any row, and the average count is then 0.
                 if (bestCombos[i, matchesBit] == an2) {
                     t2 += bestCombos[i, countBit];
                     t1++;
                 }
             }
 
-            ac2 = (int)Math.Round((double)t2/t1, MidpointRounding.AwayFromZero);
+            ac2 = t1 == 0 ? 0 : (int)Math.Round((double)t2/t1, MidpointRounding.AwayFromZero);
 
             analyzeCount = ac2;
             Console.WriteLine("analyzeNumbers = " + analyzeNumbers.ToString() + "   analyzeCount = " + analyzeCount.ToString());

@@ -281,7 +281,9 @@ namespace Lottery_C_Sharp
             }
             catch (Exception e)
             {
+                // The totals were not computed, so no report is written from them.
                 Console.WriteLine("Exception source 3: {0}", e.Source);
+                return;
             }
 
             // output value

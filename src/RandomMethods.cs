@@ -234,7 +234,7 @@ namespace Lottery_C_Sharp
             an = (int)Math.Round(((double)an_sum / (double)c.draws), MidpointRounding.AwayFromZero);
             analyzeNumbers = an;
             // Only draws whose best match equals the rounded average add to ac. If none match,
-            // ac_count stays 0 and the division below is 0/0.
+            // ac_count stays 0 and ac is 0.
             for (i = 1; i <= c.draws; i++)
             {
                 if (max_nums[i, 1] == an)
@@ -243,7 +243,7 @@ namespace Lottery_C_Sharp
                     ac_count = ac_count + 1;
                 }
             }
-            ac = (int)Math.Round((double)((double)ac_sum / (double)ac_count), MidpointRounding.AwayFromZero);
+            ac = ac_count == 0 ? 0 : (int)Math.Round((double)((double)ac_sum / (double)ac_count), MidpointRounding.AwayFromZero);
             analyzeCount = ac;
             Console.WriteLine("an = " + analyzeNumbers.ToString() + "\n\nac = " + analyzeCount.ToString());
         }

@@ -492,14 +492,15 @@ namespace Lottery_C_Sharp
             //  For Mega Millions Only, until all Jackpots are won.
             if (Game == "USA Mega Millions")
             {
-                int limit1 = c.draws - c.LastChangeDrawNumberPrev;
+                int limit1 = c.LastChangeDrawNumberCurr;
 
                 double rnd1 = (double)(c.LastChangeDrawNumberCurr - c.LastChangeDrawNumberPrev) / (double)c.XBallPrevLimit;
                 rnd1 = Math.Round(rnd1, MidpointRounding.AwayFromZero);
 
-                // Here the span really ends at draw sortdraws, but the estimate still measures
-                // from c.draws - sortdraws, the same as sort().
-                double rnd2 = Math.Round((c.LastChangeDrawNumberCurr - (c.draws - sortdraws)) / (double)c.XBallPrevLimit, MidpointRounding.AwayFromZero);
+                // Here the span is draws 1 to sortdraws, so a span that ends before
+                // LastChangeDrawNumberCurr is estimated over its draws after
+                // LastChangeDrawNumberPrev, and gets nothing when it ends before that draw.
+                double rnd2 = Math.Round((sortdraws - c.LastChangeDrawNumberPrev) / (double)c.XBallPrevLimit, MidpointRounding.AwayFromZero);
 
                 int inc_Prev = (int)rnd1;
                 int inc = (int)rnd2;
@@ -508,7 +509,7 @@ namespace Lottery_C_Sharp
                 {
                     for (i = 1; i <= c.XLimit; i++)
                     {
-                        if ((i > c.XBallPrevLimit) && (i <= c.XBallCurrLimit) && (c.LastChangeDrawNumberCurr - (c.draws - sortdraws)) > 0)
+                        if ((i > c.XBallPrevLimit) && (i <= c.XBallCurrLimit) && (sortdraws - c.LastChangeDrawNumberPrev) > 0)
                         {
                             xballtotal[i] += inc;
                         }
@@ -533,6 +534,26 @@ namespace Lottery_C_Sharp
             {
                 sortxball[i, 1] = i;
                 sortxball[i, 2] = xballtotal[i];
+            }
+
+            // The bonus balls are ranked by total, as in sort().
+            if (c.GameBalls > 0)
+            {
+                for (i = 1; i <= c.XLimit; i++)
+                {
+                    for (j = i + 1; j <= c.XLimit; j++)
+                    {
+                        if (sortxball[i, 2] > sortxball[j, 2])
+                        {
+                            temp = sortxball[i, 1];
+                            temp2 = sortxball[i, 2];
+                            sortxball[i, 1] = sortxball[j, 1];
+                            sortxball[i, 2] = sortxball[j, 2];
+                            sortxball[j, 1] = temp;
+                            sortxball[j, 2] = temp2;
+                        }
+                    }
+                }
             }
 
             for (i = startNum; i <= c.NumLimit; i++)

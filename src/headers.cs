@@ -783,7 +783,7 @@ public string sorts(int sortsizeInput){
                     "This gives a good look at how often numbers are showing up.\r\n\r\n";                
                 } 
                 else if (game == "Brazilian TimeMania"){ 
-                    returnMe = "The default window size = 14.\r\n" +
+                    returnMe = "The default window size = 12.\r\n" +
                     "That is because there are 80 numbers to choose from.\r\n" +
                     "And 7 (numbers per draw) times 12 = 84 (close to 80).\r\n" +
                     "This gives a good look at how often numbers are showing up.\r\n\r\n";                

@@ -169,6 +169,30 @@ namespace Lottery_C_Sharp.Tests
             Assert.DoesNotContain(lines, l => l.StartsWith("1 "));
         }
 
+        /// <summary>
+        /// sortNumbersRanks counts draws 1 to sortdraws and ranks the gameballs by total too. For
+        /// USA Mega Millions the balls above XBallPrevLimit get an estimate for the counted draws
+        /// between the two range changes.
+        /// </summary>
+        [Fact]
+        public void NumbersRanksRankTheGameballsOfTheDrawsCounted()
+        {
+            Config c = new Config("USA Mega Millions");
+            c.draws = 50;
+            for (int d = 1; d <= 50; d++) c.xball[d] = d % 5 + 1;
+            c.XBallPrevLimit = 5;
+            c.LastChangeDrawNumberPrev = 10;
+            c.LastChangeDrawNumberCurr = 30;
+            SortMethods sm = new SortMethods(c);
+
+            sm.sortNumbersRanks(20);
+
+            // Draws 1 to 20 hold balls 1 to 5 four times each; balls 6 to 24 get (20 - 10) / 5.
+            Assert.All(Enumerable.Range(1, 19), r => Assert.Equal(2, sm.sortxball[r, 2]));
+            Assert.Equal(new[] { 1, 2, 3, 4, 5 }, Enumerable.Range(20, 5).Select(r => sm.sortxball[r, 1]).OrderBy(x => x));
+            Assert.All(Enumerable.Range(20, 5), r => Assert.Equal(4, sm.sortxball[r, 2]));
+        }
+
         [Fact]
         public void NumbersRanksAveragesAverageEachRankPosition()
         {

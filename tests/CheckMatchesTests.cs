@@ -291,6 +291,7 @@ namespace Lottery_C_Sharp.Tests
         [InlineData("USA Powerball", new[] { 1, 2, 3, 4, 5 }, 8, 0, "1 2 3 4 5 9", "Matches: 5 numbers")]
         [InlineData("USA Powerball", new[] { 1, 2, 3, 4, 50 }, 9, 0, "1 2 3 4 5 9", "Matches: 4 numbers")]
         [InlineData("European EuroMillions", new[] { 1, 2, 3, 4, 5 }, 7, 9, "1 2 3 4 5 7 9", "Matches: 7 numbers")]
+        [InlineData("European EuroMillions", new[] { 1, 2, 3, 4, 5 }, 9, 7, "1 2 3 4 5 7 9", "Matches: 7 numbers")]
         [InlineData("European EuroMillions", new[] { 1, 2, 3, 4, 5 }, 9, 8, "1 2 3 4 5 7 9", "Matches: 6 numbers")]
         [InlineData("European EuroMillions", new[] { 1, 2, 3, 4, 5 }, 1, 2, "1 2 3 4 5 7 9", "Matches: 5 numbers")]
         [InlineData("European Viking Lotto", new[] { 1, 2, 3, 4, 5, 6 }, 4, 0, "1 2 3 4 5 6 4", "Matches: 7 numbers")]
