@@ -288,12 +288,12 @@ namespace Lottery_C_Sharp
             }
 
             string line = "";
-            StreamReader reader = new StreamReader(src);
-            StreamWriter writer = new StreamWriter(dest);
-            while ((line = reader.ReadLine()) != null)
-                writer.WriteLine(line);
-            reader.Close();
-            writer.Close();
+            using (StreamReader reader = new StreamReader(src))
+            using (StreamWriter writer = new StreamWriter(dest))
+            {
+                while ((line = reader.ReadLine()) != null)
+                    writer.WriteLine(line);
+            }
         }
 
     }
@@ -548,10 +548,13 @@ namespace Lottery_C_Sharp
                     break;
                 }
             }
+            sqlr.Close();
+            q.Dispose();
 
             q = new SQLiteCommand("SELECT COUNT(*) FROM " + tablename, sqlcon);
             // Rows are counted before they are read, and the array gets exactly that many rows.
             r = System.Convert.ToInt32(q.ExecuteScalar());
+            q.Dispose();
 
             string[,] sarr = new string[r, c];
 
@@ -742,6 +745,11 @@ namespace Lottery_C_Sharp
             catch (Exception ex)
             {
                 MessageBox.Show("Error in addRow ... " + ex.Message);
+            }
+            finally
+            {
+                cmd.Dispose();
+                con.Close();
             }
         }
 

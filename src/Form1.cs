@@ -386,9 +386,10 @@ namespace Lottery_C_Sharp
         {
             Dialog_Intro dd = new Dialog_Intro();
             DialogResult result = dd.ShowDialog();
+            // A form shown with ShowDialog is hidden, not disposed, when it closes.
+            dd.Dispose();
             if (result == DialogResult.OK)
             {
-                dd.Close();
                 return;
             }
             else
@@ -419,6 +420,7 @@ namespace Lottery_C_Sharp
 
                 Dialog_BoldMessageBox d3 = new Dialog_BoldMessageBox();
                 d3.ShowDialog();
+                d3.Dispose();
                 Form1.show_intro = false;
             }
 
@@ -481,7 +483,7 @@ namespace Lottery_C_Sharp
             for (int i = 0; i < comboBox1.Items.Count; i++)
             {
                 string game = comboBox1.GetItemText(comboBox1.Items[i]);
-                string option = "Find Best Combinations";
+                string option = "2";
                 string option2 = "Run the option";
 
                 Lottery g = new Lottery(game, option, this);

@@ -115,6 +115,7 @@ namespace Lottery_C_Sharp
             if (this.inputFileFound == true)
             {
                 StreamReader reader = new StreamReader(dstFolder);
+                string badRow = "";
 
                 // Draws are stored 1-based: index 0 of drawdate, nums and xball is never filled,
                 // and every loop over draws runs from 1 to c.draws.
@@ -132,20 +133,30 @@ namespace Lottery_C_Sharp
                     // column 1 and the numbers start at column 2.
                     if (line == "" || s[0] == "" || s[0] == "Draw") { continue; }
 
-                    c.drawdate[c.draws] = s[1];
-                    j = 2;
-                    for (i = 1; i <= Numbers; i++)
+                    try
                     {
-                        k = System.Convert.ToInt32(s[j]);
-                        c.nums[c.draws, i] = k;
-                        j++;
+                        c.drawdate[c.draws] = s[1];
+                        j = 2;
+                        for (i = 1; i <= Numbers; i++)
+                        {
+                            k = System.Convert.ToInt32(s[j]);
+                            c.nums[c.draws, i] = k;
+                            j++;
+                        }
+
+
+                        if (XBalls > 0)
+                            c.xball[c.draws] = System.Convert.ToInt32(s[j]);
+                        if (XBalls > 1)
+                            c.xball2[c.draws] = System.Convert.ToInt32(s[j + 1]);
                     }
-
-
-                    if (XBalls > 0)
-                        c.xball[c.draws] = System.Convert.ToInt32(s[j]);
-                    if (XBalls > 1)
-                        c.xball2[c.draws] = System.Convert.ToInt32(s[j + 1]);
+                    catch (Exception e) when (e is FormatException || e is OverflowException || e is IndexOutOfRangeException)
+                    {
+                        // A row that is not a number or is short a column stops the load and is
+                        // reported below as bad data, by its text.
+                        badRow = line;
+                        break;
+                    }
 
                     c.draws++;
 
@@ -158,10 +169,11 @@ namespace Lottery_C_Sharp
                 c.draws--;
 
                 this.badData = false;
-                string result = "";
+                string result = badRow;
                 // checkLimits stops at the first bad draw and returns its date, so the message
                 // names only one draw even when several are out of range.
-                result = this.checkLimits();
+                if (result == "")
+                    result = this.checkLimits();
 
                 if (result != "")
                 {
@@ -880,11 +892,13 @@ namespace Lottery_C_Sharp
             // all later connections made through ServicePointManager.
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
 
-            WebClient client = new WebClient();
-            // DownloadData throws on failure before anything is written, so the old history file
-            // stays, and update catches that with its own message. The success box below only
-            // appears after a completed download.
-            File.WriteAllBytes(filename, client.DownloadData(uri));
+            using (WebClient client = new WebClient())
+            {
+                // DownloadData throws on failure before anything is written, so the old history
+                // file stays, and update catches that with its own message. The success box below
+                // only appears after a completed download.
+                File.WriteAllBytes(filename, client.DownloadData(uri));
+            }
             MessageBox.Show("Download finished.");
             }
 
@@ -920,16 +934,15 @@ namespace Lottery_C_Sharp
 
 
             // The copy goes line by line, so the destination always ends with a line break. The
-            // readers and writers in this class are not closed if an exception is thrown before
-            // Close.
-            StreamReader reader = new StreamReader(src);
-            StreamWriter writer = new StreamWriter(dest);
-            while ((line = reader.ReadLine()) != null)
+            // reader and writer are closed even when the copy fails.
+            using (StreamReader reader = new StreamReader(src))
+            using (StreamWriter writer = new StreamWriter(dest))
             {
-                writer.WriteLine(line);
+                while ((line = reader.ReadLine()) != null)
+                {
+                    writer.WriteLine(line);
+                }
             }
-            reader.Close();
-            writer.Close();
         }
     }
 }

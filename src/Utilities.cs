@@ -837,8 +837,10 @@ namespace Lottery_C_Sharp
 
                 string besite = remoteSiteVersion + versionFile;
                 string thePath = theFile;
-                WebClient client = new WebClient();
-                client.DownloadFile(besite, thePath);
+                using (WebClient client = new WebClient())
+                {
+                    client.DownloadFile(besite, thePath);
+                }
             }
             catch (System.Exception)
             {
@@ -869,9 +871,10 @@ namespace Lottery_C_Sharp
                 return;
             }
 
-            // The version text is at most 5 characters and is parsed as a double in the current
-            // culture, then compared with VERSION. Text that is not a number throws here.
-            checkForUpdates = Convert.ToDouble(strMsg);
+            // The version text is at most 5 characters and is parsed as a double with a dot as
+            // the decimal separator, whatever the culture, then compared with VERSION. Text that
+            // is not a number throws here.
+            checkForUpdates = Convert.ToDouble(strMsg, System.Globalization.CultureInfo.InvariantCulture);
 
             // A 0 is treated as an incomplete answer from the site, not as a version.
             if (checkForUpdates == 0)
@@ -905,8 +908,10 @@ namespace Lottery_C_Sharp
             string downloadTo = remoteSiteNumbers + inputFile;
             string saveTo = path + inputFile;
 
-            WebClient client = new WebClient();
-            client.DownloadFile(downloadTo, saveTo);
+            using (WebClient client = new WebClient())
+            {
+                client.DownloadFile(downloadTo, saveTo);
+            }
             return;
 
         }
@@ -914,10 +919,12 @@ namespace Lottery_C_Sharp
         {
             string downloadTo = remoteSiteDownloads + inputFile;
             string saveTo = path + inputFile;
-            WebClient client = new WebClient();
-            // The file is written only once the whole download has arrived, so a failed download
-            // leaves the old database in place (DownloadFile would delete it).
-            File.WriteAllBytes(saveTo, client.DownloadData(downloadTo));
+            using (WebClient client = new WebClient())
+            {
+                // The file is written only once the whole download has arrived, so a failed
+                // download leaves the old database in place (DownloadFile would delete it).
+                File.WriteAllBytes(saveTo, client.DownloadData(downloadTo));
+            }
             return;
         }
         public bool checkDBFileDate(string path)
@@ -989,63 +996,70 @@ namespace Lottery_C_Sharp
                 string inputFileName = inputFolder + c.inputFile;
                 Console.WriteLine("path2 = " + inputFileName);
                 StreamWriter oFile = new StreamWriter(inputFileName);
-                printHeader(oFile);
-                foreach (DataRow myRow in myDataTable.Rows)
+                try
                 {
-                    int col = 0;
-
-                    foreach (DataColumn myColumn in myDataTable.Columns)
+                    printHeader(oFile);
+                    foreach (DataRow myRow in myDataTable.Rows)
                     {
-                        int myInt = 0;
+                        int col = 0;
+
+                        foreach (DataColumn myColumn in myDataTable.Columns)
+                        {
+                            int myInt = 0;
                         
-                        // Number columns after the first two are padded to two characters wide.
-                        if (col > 1)
-                        {
-                            string strAdd = "";
-                            myInt = Convert.ToInt32(myRow[myColumn]);
-                            if (myInt < 10)
+                            // Number columns after the first two are padded to two characters wide.
+                            if (col > 1)
                             {
-                                strAdd = strAdd + " ";
-                            }
-                            oFile.Write(strAdd);
-                        }
-                        oFile.Write(myRow[myColumn] + "  ");
-                        // The first column, the draw number, gets 1 to 4 extra spaces by size. A
-                        // value that cannot be converted shows a message and is padded as 0.
-                        if (col == 0)
-                        {
-                            string strAdd = "";
-                            try
-                            {
+                                string strAdd = "";
                                 myInt = Convert.ToInt32(myRow[myColumn]);
+                                if (myInt < 10)
+                                {
+                                    strAdd = strAdd + " ";
+                                }
+                                oFile.Write(strAdd);
                             }
-                            catch (Exception)
+                            oFile.Write(myRow[myColumn] + "  ");
+                            // The first column, the draw number, gets 1 to 4 extra spaces by size. A
+                            // value that cannot be converted shows a message and is padded as 0.
+                            if (col == 0)
                             {
-                                MessageBox.Show("row[col]= " + myRow[col]);
+                                string strAdd = "";
+                                try
+                                {
+                                    myInt = Convert.ToInt32(myRow[myColumn]);
+                                }
+                                catch (Exception)
+                                {
+                                    MessageBox.Show("row[col]= " + myRow[col]);
+                                }
+                                if (myInt < 10)
+                                {
+                                    strAdd = strAdd + " ";
+                                }
+                                if (myInt < 100)
+                                {
+                                    strAdd = strAdd + " ";
+                                }
+                                if (myInt < 1000)
+                                {
+                                    strAdd = strAdd + " ";
+                                }
+                                if (myInt < 10000)
+                                {
+                                    strAdd = strAdd + " ";
+                                }
+                                oFile.Write(strAdd);
                             }
-                            if (myInt < 10)
-                            {
-                                strAdd = strAdd + " ";
-                            }
-                            if (myInt < 100)
-                            {
-                                strAdd = strAdd + " ";
-                            }
-                            if (myInt < 1000)
-                            {
-                                strAdd = strAdd + " ";
-                            }
-                            if (myInt < 10000)
-                            {
-                                strAdd = strAdd + " ";
-                            }
-                            oFile.Write(strAdd);
+                            col++;
                         }
-                        col++;
+                        oFile.Write("\r\n");
                     }
-                    oFile.Write("\r\n");
                 }
-                oFile.Close();
+                finally
+                {
+                    // A cell that does not convert still leaves the file closed.
+                    oFile.Close();
+                }
             }
         }
         
@@ -1235,15 +1249,14 @@ namespace Lottery_C_Sharp
             string line;
 
             // Copies line by line, so line endings become CRLF and a final line is always ended.
-            StreamReader file = new StreamReader(src);
-
-            StreamWriter copyFile = new StreamWriter(dest);
-            while ((line = file.ReadLine()) != null)
+            using (StreamReader file = new StreamReader(src))
+            using (StreamWriter copyFile = new StreamWriter(dest))
             {
-                copyFile.WriteLine(line);
+                while ((line = file.ReadLine()) != null)
+                {
+                    copyFile.WriteLine(line);
+                }
             }
-            file.Close();
-            copyFile.Close();
         }
 
         #endregion Methods

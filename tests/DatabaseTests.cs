@@ -37,6 +37,26 @@ namespace Lottery_C_Sharp.Tests
             Assert.EndsWith("Results Files\\Brazilian LotoMania\\", c.outputFolderGame);
         }
 
+        /// <summary>
+        /// addRow leaves its connection closed, so the same DataOps can add again and read.
+        /// </summary>
+        [Fact]
+        public void AddedRowsReadBackThroughTheSameConnection()
+        {
+            TestEnv.UseOutputFolder();
+            DataOps d = new DataOps(new Config("USA Powerball"), "Matches");
+            d.Execute("CREATE TABLE IF NOT EXISTS Added_Rows (Id INTEGER, Name TEXT)");
+            d.Execute("DELETE FROM Added_Rows");
+            System.Data.DataTable t = new System.Data.DataTable("Added_Rows");
+
+            d.addRow(t, new[] { "1", "07" });
+            d.addRow(t, new[] { "2", "x" });
+
+            System.Data.DataTable read = d.GetDataTable("Added_Rows");
+            d.Execute("DROP TABLE Added_Rows");
+            Assert.Equal(new[] { "1 07", "2 x" }, read.Rows.Cast<System.Data.DataRow>().Select(r => r[0] + " " + r[1]));
+        }
+
         [Fact]
         public void HistoryTextFileWrittenFromTheDatabaseReadsBackAsTheSameDraws()
         {

@@ -106,6 +106,20 @@ namespace Lottery_C_Sharp.Tests
                 File.WriteAllText(Path.Combine(site, "versions/LAE_Intnl_version.txt"), Utilities.VERSION + "\r\n");
                 ClickMenu(f, "checkForUpdatesToolStripMenuItem");
                 Assert.Contains("You have the latest version.", a.Seen.Last());
+
+                // The site's version has a dot as its decimal separator, whatever the culture.
+                System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                try
+                {
+                    File.WriteAllText(Path.Combine(site, "versions/LAE_Intnl_version.txt"), "12.6\r\n");
+                    ClickMenu(f, "checkForUpdatesToolStripMenuItem");
+                    Assert.Contains("You have the latest version.", a.Seen.Last());
+                }
+                finally
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                }
             }
         }
 

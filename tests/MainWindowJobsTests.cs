@@ -144,6 +144,21 @@ namespace Lottery_C_Sharp.Tests
         }
 
         [Fact]
+        public void AHistoryRowThatIsNotNumbersIsReportedAsBadData()
+        {
+            WriteHistory(FiveDraws[0], "01/06/2025   1   2x  3   4   5    6", FiveDraws[2]);
+            using (Form1 f = MainWindow(0))
+            using (Answerer a = new Answerer(NoOrOk))
+            {
+                Start(f);
+
+                Assert.Contains(a.Seen, s => s.Contains("out of range numbers for date") && s.Contains("01/06/2025   1   2x"));
+                Assert.Contains(a.Seen, s => s.Contains("has some bad data"));
+                Assert.DoesNotContain(a.Seen, s => s.StartsWith("Dates, Draws, and Numbers"));
+            }
+        }
+
+        [Fact]
         public void SelectDrawsKeepsTheMostRecentDraws()
         {
             WriteHistory(FiveDraws);
