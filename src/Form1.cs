@@ -515,8 +515,9 @@ namespace Lottery_C_Sharp
             Form1.show_intro = false;
             bool status_good = true;
             // check_status may start an update and return false. The chosen method then does not
-            // run, but the option is still dispatched.
-            if (option != "14")
+            // run, but the option is still dispatched. Opening the history file (12), which deals
+            // with a missing file itself, the results folder (13) and Update Numbers (14) skip it.
+            if (option != "12" && option != "13" && option != "14")
             {
                 //Waiting for this to finish, 
                 //before the program does something else.

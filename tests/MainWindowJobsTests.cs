@@ -294,6 +294,20 @@ namespace Lottery_C_Sharp.Tests
         }
 
         [Fact]
+        public void OpenNumbersHistoryFileOffersTheUpdateOnceWhenTheFileIsMissing()
+        {
+            File.Delete(HistoryFile);
+            using (Form1 f = MainWindow(12))
+            using (Answerer a = new Answerer(NoOrOk))
+            {
+                Start(f);
+
+                Assert.Single(a.Seen, s => s.Contains("for this game wasn't found"));
+                Assert.Single(a.Seen, s => s.StartsWith("Download from the web?"));
+            }
+        }
+
+        [Fact]
         public void OpenTheLastResultsOpensTheOptionsResultsFile()
         {
             WriteHistory(FiveDraws);
