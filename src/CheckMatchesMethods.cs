@@ -2099,9 +2099,9 @@ namespace Lottery_C_Sharp
         /// <summary>
         /// Compares draw i's game balls with the entered balls at check_nums[Numbers + 1] and
         /// [Numbers + 2]. For two-ball games the result is 0 when none match, 1 when exactly one
-        /// matches, and 2 when both match, in either order. For single-ball games the result is 3 for a
-        /// five-number game match and 4 for a six- or seven-number game match. A value of -1 means
-        /// no ball match, or a layout not listed here.
+        /// matches, and 2 when both match, in either order. For single-ball games the result is 3
+        /// for a five-number game match and 4 for a six- or seven-number game match. A value of -1
+        /// means no ball match, or a layout not listed here.
         /// </summary>
         public int checkMatchesXball( int i, int[] check_nums )
         {
