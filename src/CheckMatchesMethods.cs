@@ -1762,18 +1762,18 @@ namespace Lottery_C_Sharp
 				    // repeats until a full pass changes nothing.
 				    while ( checkAgain ) 
                     {
-					    bool nochange = false;
+					    bool changed = false;
 
                         for ( int j2 = j - 1; j2 >=  1; j2-- )
                         {
 						    while ( this.randomNumbers[i, j] == this.randomNumbers[i, j2] ) 
                             {
 							    this.randomNumbers[i, j] = rand.Next( N1, upperLimit );
-							    nochange = true;
+							    changed = true;
 						    }
                         }
 
-					    if ( !nochange ) 
+					    if ( !changed ) 
                         {
 						    break;
                         }

@@ -406,13 +406,13 @@ namespace Lottery_C_Sharp
 
             int g, h, i;
 
-            string g31_1 = c.Game;
+            string game_str = c.Game;
             // Slashes and spaces in the game name are replaced so the name can be used as a file
             // name.
-            g31_1 = g31_1.Replace("/", "_");
-            g31_1 = g31_1.Replace(" ", "_");
+            game_str = game_str.Replace("/", "_");
+            game_str = game_str.Replace(" ", "_");
 
-            StreamWriter file = new StreamWriter(Application.StartupPath + "\\Config\\Combos_" + g31_1 + ".csv");
+            StreamWriter file = new StreamWriter(Application.StartupPath + "\\Config\\Combos_" + game_str + ".csv");
             file.WriteLine(temp1);
 
             combosOK = true;
@@ -444,7 +444,7 @@ namespace Lottery_C_Sharp
 
                             COMBOS_RANDOM_MAX = r_list[i];
                         
-                            Headers h33 = new Headers(c);
+                            Headers headers = new Headers(c);
                             doCombosAverages 	 = false;
                             doCombosPredict  	 = false;
                             doCombosRandom   	 = false;
@@ -475,7 +475,7 @@ namespace Lottery_C_Sharp
 
                                 Form1.combos_path = "combos_averages.txt";
 
-                                h33.combos_averages_intro();
+                                headers.combos_averages_intro();
 
                                 // The test only covers games with fewer than 20 numbers for the
                                 // sorted methods. For the 20-number game, these methods leave no
@@ -492,7 +492,7 @@ namespace Lottery_C_Sharp
 
                                 Form1.combos_path = "combos_predict.txt";
 
-                                h33.combos_predict_intro();
+                                headers.combos_predict_intro();
 
                                 if (Numbers != CombosMethods.COMBOS_LIMIT) {
 
@@ -506,7 +506,7 @@ namespace Lottery_C_Sharp
 
                                 Form1.combos_path = "combos_random.txt";
 
-                                h33.combos_random_intro();
+                                headers.combos_random_intro();
 
                                 combosFindRandom();
                                 
@@ -517,7 +517,7 @@ namespace Lottery_C_Sharp
 
                                 Form1.combos_path = "combos_offset.txt";
 
-                                h33.combos_offset_intro();
+                                headers.combos_offset_intro();
 
                                 if (Numbers != CombosMethods.COMBOS_LIMIT) {
 

@@ -384,10 +384,10 @@ namespace Lottery_C_Sharp
 
         private void introductionToAppToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Dialog_Intro dd = new Dialog_Intro();
-            DialogResult result = dd.ShowDialog();
+            Dialog_Intro d = new Dialog_Intro();
+            DialogResult result = d.ShowDialog();
             // A form shown with ShowDialog is hidden, not disposed, when it closes.
-            dd.Dispose();
+            d.Dispose();
             if (result == DialogResult.OK)
             {
                 return;
@@ -418,9 +418,9 @@ namespace Lottery_C_Sharp
                 Utilities util = new Utilities();
                 util.checkInputFiles();
 
-                Dialog_BoldMessageBox d3 = new Dialog_BoldMessageBox();
-                d3.ShowDialog();
-                d3.Dispose();
+                Dialog_BoldMessageBox d = new Dialog_BoldMessageBox();
+                d.ShowDialog();
+                d.Dispose();
                 Form1.show_intro = false;
             }
 
@@ -733,7 +733,7 @@ namespace Lottery_C_Sharp
 
                     Console.WriteLine("This far 1 Form1 ...");
 
-                    bool aa = MethodName();
+                    bool finished = MethodName();
 
                     Console.WriteLine("This far 2 Form1 ...");
 
@@ -769,7 +769,7 @@ namespace Lottery_C_Sharp
 
                     // An empty file name means the option shows its own results, as options 0 and
                     // 5 do, so Notepad is not opened.
-                    if (aa && file != "")
+                    if (finished && file != "")
                     {
                         // When gridView is set, the results were shown another way. The flag is
                         // cleared so that the next run opens Notepad again.
@@ -874,11 +874,11 @@ namespace Lottery_C_Sharp
             if (openFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
 
-                string s1 = System.IO.Path.GetFileName(openFileDialog.FileName);
-                string s2 = System.IO.Path.GetDirectoryName(openFileDialog.FileName);
+                string fileName = System.IO.Path.GetFileName(openFileDialog.FileName);
+                string folder = System.IO.Path.GetDirectoryName(openFileDialog.FileName);
                 // The selected file is rebuilt from its directory and name and opened in Notepad.
-                string final_ = s2 + "\\" + s1;
-                Process.Start("Notepad.exe", "\"" + final_ + "\"");
+                string file = folder + "\\" + fileName;
+                Process.Start("Notepad.exe", "\"" + file + "\"");
 
 
             }

@@ -83,9 +83,8 @@ namespace Lottery_C_Sharp
         public bool sorts()
         {
             SortMethods sortMethods = new SortMethods(c);
-            bool issueCloseBracket = false;
             sortMethods.sortNumbers();
-            return issueCloseBracket;
+            return false;
         }
         /// <summary>
         /// Passes outputRanks as true, so ranks are always written from this entry point.
@@ -156,11 +155,11 @@ namespace Lottery_C_Sharp
         /// </summary>
         public bool combos()
         {
-            bool issueCloseBracket;
+            bool result;
             CombosMethods cm = new CombosMethods(c);
-            issueCloseBracket = cm.combos();
+            result = cm.combos();
             cm = null;
-            return issueCloseBracket;
+            return result;
         }
         public bool combos_gameballs()
         {
@@ -235,7 +234,6 @@ namespace Lottery_C_Sharp
             CheckMatchesMethods cmk = new CheckMatchesMethods(c);
             Func<bool> func = null;
             int methodNumber = 0;
-            bool issueCloseBracket = false;
             if (c.Numbers != 20)
             {
                 func = cmk.checkNumbers;
@@ -250,7 +248,7 @@ namespace Lottery_C_Sharp
             cmk.methodNumber = methodNumber;
             cmk.check();
             cmk = null;
-            return issueCloseBracket;
+            return false;
         }
         public bool randomAnalyze2()
         {

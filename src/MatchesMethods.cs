@@ -99,7 +99,7 @@ namespace Lottery_C_Sharp
         /// </summary>
         public bool matchesTask()
         {
-            bool issueCloseBracket = false;
+            bool result = false;
             initMatches();
             // Matches Option is "" when the form is open, so that
             // means this task was not executed, just opening the
@@ -118,9 +118,9 @@ namespace Lottery_C_Sharp
                     return false;
                 }
                 u.mm = this;
-                issueCloseBracket = u.doTask();
+                result = u.doTask();
             }
-            return issueCloseBracket;
+            return result;
         }
         public void progress()
         {

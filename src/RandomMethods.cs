@@ -385,18 +385,18 @@ namespace Lottery_C_Sharp
             }
             for (long i_rng = 1; i_rng <= rng_max; i_rng++)
             {
-                for (int rng04 = 1; rng04 <= Numbers; rng04++)
+                for (int j_rng = 1; j_rng <= Numbers; j_rng++)
                 {
-                    nums_rng[i_rng, rng04] = r.Next(rng_min_limit, rng_max_limit);
+                    nums_rng[i_rng, j_rng] = r.Next(rng_min_limit, rng_max_limit);
                     bool do_rng = true;
                     while (do_rng)
                      {
                         bool contains_duplicate = false;
-                        for (int j = rng04 - 1; j >= 1; j--)
+                        for (int j = j_rng - 1; j >= 1; j--)
                         {
-                            while (nums_rng[i_rng, rng04] == nums_rng[i_rng, j])
+                            while (nums_rng[i_rng, j_rng] == nums_rng[i_rng, j])
                             {
-                                nums_rng[i_rng, rng04] = r.Next(rng_min_limit, rng_max_limit);
+                                nums_rng[i_rng, j_rng] = r.Next(rng_min_limit, rng_max_limit);
                                 contains_duplicate = true;
                             }
                         }
@@ -410,11 +410,11 @@ namespace Lottery_C_Sharp
                     {
                         // The split point uses integer division, e.g. NumCurrLimit 39 gives 19.
                         // Picks 20..39 count as greater and 1..19 as less or equal.
-                        if (nums_rng[i_rng, rng04] > (NumCurrLimit / 2)) { rng_greater_than_half = rng_greater_than_half + 1; rng_bottom_half_GT = rng_bottom_half_GT + 1; } else { rng_less_than_half = rng_less_than_half + 1; rng_bottom_half_LT = rng_bottom_half_LT + 1; }
+                        if (nums_rng[i_rng, j_rng] > (NumCurrLimit / 2)) { rng_greater_than_half = rng_greater_than_half + 1; rng_bottom_half_GT = rng_bottom_half_GT + 1; } else { rng_less_than_half = rng_less_than_half + 1; rng_bottom_half_LT = rng_bottom_half_LT + 1; }
                     }
                     else
                     {
-                        if (nums_rng[i_rng, rng04] > (NumCurrLimit / 2)) { rng_greater_than_half = rng_greater_than_half + 1; rng_top_half_GT = rng_top_half_GT + 1; } else { rng_less_than_half = rng_less_than_half + 1; rng_top_half_LT = rng_top_half_LT + 1; }
+                        if (nums_rng[i_rng, j_rng] > (NumCurrLimit / 2)) { rng_greater_than_half = rng_greater_than_half + 1; rng_top_half_GT = rng_top_half_GT + 1; } else { rng_less_than_half = rng_less_than_half + 1; rng_top_half_LT = rng_top_half_LT + 1; }
                     }
                 }
             }
@@ -555,8 +555,8 @@ namespace Lottery_C_Sharp
             }
             sw.WriteLine("\r\n" + aLine + "\r\n");
             sw.WriteLine("\r\n\r\n");
-            long lVar2;
-            lVar2 = NumCurrLimit / 2;
+            long half_range;
+            half_range = NumCurrLimit / 2;
             // This is half of all picks. Each percentage shows how far that side's count falls
             // below an even split; a negative value means the side got more than half.
             float totalCount = ((float)rng_max * (float)Numbers / 2f);
@@ -564,23 +564,23 @@ namespace Lottery_C_Sharp
             greater_than_half_total  = (totalCount - (float)rng_greater_than_half) / totalCount * 100;
 
             passVar = "Half of number range";
-            aLine = passVar + " " + "(" + NumCurrLimit.ToString() + " / 2)"+ " = " + lVar2.ToString() + "\r\n\r\n";
+            aLine = passVar + " " + "(" + NumCurrLimit.ToString() + " / 2)"+ " = " + half_range.ToString() + "\r\n\r\n";
             passVar = "Less than or equal to";
-            aLine = aLine + passVar + " " + lVar2.ToString() + " = " + rng_less_than_half.ToString() + "\r\n\r\n";
+            aLine = aLine + passVar + " " + half_range.ToString() + " = " + rng_less_than_half.ToString() + "\r\n\r\n";
             passVar = "percent from half of total";
             aLine = aLine + "- " + passVar + " = " + less_than_half_total.ToString() + "\r\n\r\n";
             passVar = "Greater than";
-            aLine = aLine + passVar + " " +  lVar2.ToString() + " = " + rng_greater_than_half.ToString() + "\r\n\r\n";
+            aLine = aLine + passVar + " " +  half_range.ToString() + " = " + rng_greater_than_half.ToString() + "\r\n\r\n";
             passVar = "percent from half of total";
             aLine = aLine + "- " + passVar + " = " + greater_than_half_total.ToString() + "\r\n\r\n";
             passVar = "First half of numbers less than or equal to";
-            aLine = aLine + passVar + " " + lVar2.ToString() + " = " + rng_bottom_half_LT.ToString() + "\r\n\r\n";
+            aLine = aLine + passVar + " " + half_range.ToString() + " = " + rng_bottom_half_LT.ToString() + "\r\n\r\n";
             passVar = "First half of numbers greater than";
-            aLine = aLine + passVar + " " + lVar2.ToString() + " = " + rng_bottom_half_GT.ToString() + "\r\n\r\n";
+            aLine = aLine + passVar + " " + half_range.ToString() + " = " + rng_bottom_half_GT.ToString() + "\r\n\r\n";
             passVar = "Second half of numbers less than or equal to";
-            aLine = aLine + passVar + " " + lVar2.ToString() + " = " + rng_top_half_LT.ToString() + "\r\n\r\n";
+            aLine = aLine + passVar + " " + half_range.ToString() + " = " + rng_top_half_LT.ToString() + "\r\n\r\n";
             passVar = "Second half of numbers greater than";
-            aLine = aLine + passVar + " " + lVar2.ToString() + " = " + rng_top_half_GT.ToString() + "\r\n";
+            aLine = aLine + passVar + " " + half_range.ToString() + " = " + rng_top_half_GT.ToString() + "\r\n";
             sw.WriteLine(aLine);
             sw.WriteLine("\r\n");
             string aLine2 = "Total";

@@ -752,13 +752,13 @@ namespace Lottery_C_Sharp
 
             outputFILE.WriteLine(text);
 
-            int offse1 = 1;
+            int offset = 1;
             // Rank 0 is printed only for the 20-number game with the full 0 to 99 range, matching
             // the rows the sort filled.
             if (c.Numbers == 20 && c.NumCurrLimit == MAX_NUMLIMIT)
-                offse1 = 0;
+                offset = 0;
 
-            for (i = offse1; i <= c.NumCurrLimit; i++)
+            for (i = offset; i <= c.NumCurrLimit; i++)
             {
                 text = i.ToString();
 

@@ -17,10 +17,10 @@ namespace Lottery_C_Sharp
         public MatchesMethods_LM mm;
 
         // The constructor obtains the state information.
-        public ThreadWithState(MatchesMethods_LM class1, string text2)
+        public ThreadWithState(MatchesMethods_LM matchesMethods, string outputPath)
         {
-            mm = class1;
-            path = text2;
+            mm = matchesMethods;
+            path = outputPath;
         }
 
         // The thread procedure writes the matches output to the given path.

@@ -308,8 +308,8 @@ namespace Lottery_C_Sharp
 
             total_time = maxTimeOriginal;
 
-            string bla = calc_time();
-            dialog.textBox1.Text = "This should take a maximum of " + bla;
+            string timeText = calc_time();
+            dialog.textBox1.Text = "This should take a maximum of " + timeText;
 
             dialog.Show();
 
@@ -469,13 +469,13 @@ namespace Lottery_C_Sharp
             double conv = (double)total_time / 10;
             total_time = (int)Math.Ceiling(conv);
 
-            bla = calc_time();
+            timeText = calc_time();
             if (mm_lm != null)
             {
-                mm_lm.totalTime = bla;
+                mm_lm.totalTime = timeText;
             }
             dialog.progressBar1.Value = progress_bar_max;
-            dialog.textBox1.Text = "Press OK to finish ... " + bla;
+            dialog.textBox1.Text = "Press OK to finish ... " + timeText;
             dialog.textBox2.Text = "100 %";
             dialog.button1.Enabled = true;
             dialog.button3.Enabled = true;
