@@ -30,7 +30,7 @@ namespace Lottery_C_Sharp
         /// There is one row per XBallSortRange block of up to 20000 draws. For example, a range of
         /// 100 gives 201 rows. Columns 1..5 hold at most five bonus-ball picks.
         /// </summary>
-        public int[,] gameballCombos = new int[20000 / Config.XBallSortRange + 1, 6];
+        public int[,] gameballCombos = new int[Config.DRAWS_LIMIT / Config.XBallSortRange + 1, 6];
         public int[,] combos_lm = new int[COMBOS_LIMIT + 1, 4];
         /// <summary>
         /// This buffer is declared for pick-10 results; none of the methods shown here write to it.

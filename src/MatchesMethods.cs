@@ -18,8 +18,7 @@ namespace Lottery_C_Sharp
         public int    GameBalls;
 
         /// <summary>
-        /// Each limit is the most rows its table can hold. MATCHES_8_LIMIT (100) is also used as
-        /// the 100 threshold when padding numbers in the report.
+        /// Each limit is the most rows its table can hold.
         /// </summary>
         public const
         int MATCHES_2_LIMIT = 30000,
@@ -400,7 +399,7 @@ namespace Lottery_C_Sharp
                 {
                     line += " ";
                 }
-                if (counter < MATCHES_8_LIMIT)
+                if (counter < 100)
                 {
                     line += " ";
                 }
@@ -544,7 +543,7 @@ namespace Lottery_C_Sharp
             {
                 line += " ";
             }
-            if (matches_array[i, totals] < MATCHES_8_LIMIT)
+            if (matches_array[i, totals] < 100)
             {
                 line += " ";
             }

@@ -569,9 +569,9 @@ namespace Lottery_C_Sharp
 	        // justify the index
 	        if (j < 10) Temp = Temp + " ";
 	        if (j < 100) Temp = Temp + " ";
-	        if (j < MATCHES_9_LIMIT) Temp = Temp + " ";
-            if (j < MATCHES_16_LIMIT) Temp = Temp + " ";
-            if (j < MATCHES_14_LIMIT) Temp = Temp + " ";
+	        if (j < 1000) Temp = Temp + " ";
+            if (j < 10000) Temp = Temp + " ";
+            if (j < 100000) Temp = Temp + " ";
 
 	        Temp = Temp + "    ";
 

@@ -255,7 +255,7 @@ namespace Lottery_C_Sharp
                 wait = d.done;
 
                 d.Refresh();
-                System.Threading.Thread.Sleep(50);
+                System.Threading.Thread.Sleep(Config.TASK_SLEEP);
             }
 
             return;

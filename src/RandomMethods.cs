@@ -17,19 +17,19 @@ namespace Lottery_C_Sharp
         /// Rows 1..BEST_COMBOS_LIMIT and columns 1..50 are used; row 0 and column 0 stay unused.
         /// Fifty columns hold the widest combo, the 50-pick case set up in randomAnalyzeGenerator.
         /// </summary>
-        public int[,] bestCombos = new int[50001, 51];
+        public int[,] bestCombos = new int[BEST_COMBOS_LIMIT + 1, 51];
         /// <summary>
         /// Row 0 and column 0 are unused, so rows 1..RNG_LIMIT and up to 20 picks per row fit. Each
         /// batch in progress2 overwrites rows from 1; rows past the current batch size are never
         /// read.
         /// </summary>
-        public int[,] nums_rng = new int[1000001, 21]; //1,000,001 rows with 21 columns = 21,000,021 = 20 million + 21 = 20,000,021
+        public int[,] nums_rng = new int[RNG_LIMIT + 1, 21]; //1,000,001 rows with 21 columns = 21,000,021 = 20 million + 21 = 20,000,021
         /// <summary>
         /// Indexed by draw 1..c.draws, so c.draws must not exceed DRAWS_LIMIT. Column 1 holds the
         /// best match size and column 2 how many times it occurred; both are filled by
         /// rand_check_lm.
         /// </summary>
-        public int[,] max_nums = new int[20001, 3];
+        public int[,] max_nums = new int[DRAWS_LIMIT + 1, 3];
         public const int DRAWS_LIMIT = 20000;
         public int Numbers = 0;
         public int NumCurrLimit = 0;
@@ -334,7 +334,7 @@ namespace Lottery_C_Sharp
             // the largest equals RNG_LIMIT so it fits nums_rng.
             rng_range[0] = 2000;
             rng_range[1] = 10000;
-            rng_range[2] = BEST_COMBOS_LIMIT;
+            rng_range[2] = 50000;
             rng_range[3] = RNG_LIMIT/10;
             rng_range[4] = 25 * RNG_LIMIT / 100;
             rng_range[5] = 50 * RNG_LIMIT / 100;

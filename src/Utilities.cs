@@ -332,7 +332,7 @@ namespace Lottery_C_Sharp
                     ok = false;
                     return ok;
                 }
-                System.Threading.Thread.Sleep(50);
+                System.Threading.Thread.Sleep(Config.TASK_SLEEP);
             }
             total_time = 0;
             Application.DoEvents();
@@ -494,7 +494,7 @@ namespace Lottery_C_Sharp
                     ok = false;
                     return ok;
                 }
-                System.Threading.Thread.Sleep(50);
+                System.Threading.Thread.Sleep(Config.TASK_SLEEP);
             }
             return ok;
         }
