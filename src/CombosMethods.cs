@@ -436,7 +436,7 @@ namespace Lottery_C_Sharp
 
                     // Trim values above the game's CombosTrimMax are skipped. For example, with a
                     // max of 3, trims 4 and 5 produce no rows.
-                    if (Convert.ToInt32(combosTrimInput) <= CombosTrimMax) 
+                    if (combosTrimInput <= CombosTrimMax) 
                     {
                         for (i = 0; i < 10; i++) 
                         {
@@ -908,8 +908,8 @@ namespace Lottery_C_Sharp
             string[] arg_out = { "png" };
             CombosAnalyzePredict_ML m = new CombosAnalyzePredict_ML(outputFolderGame);
             m.MainMethod(arg_out);
-            analyzeNumbers = (int)Math.Round((double)m.Next[1], MidpointRounding.AwayFromZero);
-            analyzeCount = (int)Math.Round((double)m.Next[2], MidpointRounding.AwayFromZero);
+            analyzeNumbers = (int)Math.Round(m.Next[1], MidpointRounding.AwayFromZero);
+            analyzeCount = (int)Math.Round(m.Next[2], MidpointRounding.AwayFromZero);
         }
 
         /// <summary>

@@ -897,7 +897,7 @@ namespace Lottery_C_Sharp
         public void stopWatch()
         {
             watch.Stop();
-            double timeElapsedInSeconds = (double)watch.ElapsedMilliseconds / 1000.0;
+            double timeElapsedInSeconds = watch.ElapsedMilliseconds / 1000.0;
 
             int min_ = (int)timeElapsedInSeconds / 60;
             int secs = (int)timeElapsedInSeconds % 60;

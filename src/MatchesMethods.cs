@@ -503,7 +503,7 @@ namespace Lottery_C_Sharp
             // Calculate total percentage from number of draw sets,
             // lessThan2 and iterations.
             int lessThan2Percent = (int)((double)lessThan2 /
-                (double)iterations * 100);
+                iterations * 100);
             // Write out in database in the Max_Records table
             // in the Counts column.
             Utilities u = new Utilities();

@@ -659,18 +659,18 @@ namespace Lottery_C_Sharp
 
             for (j = 1; j <= this.Numbers; j++)
             {
-                c.nums[c.draws, j] = System.Convert.ToInt32(this.check_nums[j]);
+                c.nums[c.draws, j] = this.check_nums[j];
             }
             if (this.XBalls > 0)
             {
                 // After the loop, j is Numbers+1, the slot where the first extra ball was stored.
                 // Incrementing it points at the second extra ball.
-                c.xball[c.draws] = System.Convert.ToInt32(this.check_nums[j]);
+                c.xball[c.draws] = this.check_nums[j];
                 j++;
             }
             if (this.XBalls > 1)
             {
-                c.xball2[c.draws] = System.Convert.ToInt32(this.check_nums[j]);
+                c.xball2[c.draws] = this.check_nums[j];
             }
         }
 

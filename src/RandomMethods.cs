@@ -231,7 +231,7 @@ namespace Lottery_C_Sharp
             }
             // Rounds halves away from zero, e.g. an_sum 7 over 2 draws gives 3.5, which becomes 4.
             // c.draws must be above zero.
-            an = (int)Math.Round(((double)an_sum / (double)c.draws), MidpointRounding.AwayFromZero);
+            an = (int)Math.Round((double)an_sum / c.draws, MidpointRounding.AwayFromZero);
             analyzeNumbers = an;
             // Only draws whose best match equals the rounded average add to ac. If none match,
             // ac_count stays 0 and ac is 0.
@@ -243,7 +243,7 @@ namespace Lottery_C_Sharp
                     ac_count = ac_count + 1;
                 }
             }
-            ac = ac_count == 0 ? 0 : (int)Math.Round((double)((double)ac_sum / (double)ac_count), MidpointRounding.AwayFromZero);
+            ac = ac_count == 0 ? 0 : (int)Math.Round((double)ac_sum / ac_count, MidpointRounding.AwayFromZero);
             analyzeCount = ac;
             Console.WriteLine("an = " + analyzeNumbers.ToString() + "\n\nac = " + analyzeCount.ToString());
         }
@@ -559,9 +559,9 @@ namespace Lottery_C_Sharp
             half_range = NumCurrLimit / 2;
             // This is half of all picks. Each percentage shows how far that side's count falls
             // below an even split; a negative value means the side got more than half.
-            float totalCount = ((float)rng_max * (float)Numbers / 2f);
-            less_than_half_total  = (totalCount - (float)rng_less_than_half) / totalCount * 100;
-            greater_than_half_total  = (totalCount - (float)rng_greater_than_half) / totalCount * 100;
+            float totalCount = (float)rng_max * Numbers / 2f;
+            less_than_half_total  = (totalCount - rng_less_than_half) / totalCount * 100;
+            greater_than_half_total  = (totalCount - rng_greater_than_half) / totalCount * 100;
 
             passVar = "Half of number range";
             aLine = passVar + " " + "(" + NumCurrLimit.ToString() + " / 2)"+ " = " + half_range.ToString() + "\r\n\r\n";
@@ -596,8 +596,8 @@ namespace Lottery_C_Sharp
             }
             // These lines rely on the ascending sort: row x02 has the lowest total and row
             // NumCurrLimit the highest.
-            low_diff_percent = ((float)rng_avg - (float)sortnums[x02, 2]) / (float)rng_avg * 100;
-            high_diff_percent = ((float)sortnums[NumCurrLimit, 2] - (float)rng_avg) / (float)rng_avg * 100;
+            low_diff_percent = ((float)rng_avg - sortnums[x02, 2]) / rng_avg * 100;
+            high_diff_percent = ((float)sortnums[NumCurrLimit, 2] - rng_avg) / rng_avg * 100;
             string aLine5 = "The actual percent difference of the lowest total from the average";
             string aLine6 = "The actual percent difference of the highest total from the average";
             sw.WriteLine("- " + aLine5 + " = " + low_diff_percent.ToString() + "\r\n");

@@ -206,7 +206,7 @@ namespace Lottery_C_Sharp
                 // The estimate is roughly one hit per XBallPrevLimit draws. For example, with the
                 // defaults, 2133 - 1711 = 422 draws, and with an XBallPrevLimit of 10 this gives
                 // 42.2, which rounds to 42.
-                double rnd1 = (double)(c.LastChangeDrawNumberCurr - c.LastChangeDrawNumberPrev) / (double)c.XBallPrevLimit;
+                double rnd1 = (double)(c.LastChangeDrawNumberCurr - c.LastChangeDrawNumberPrev) / c.XBallPrevLimit;
                 rnd1 = Math.Round(rnd1, MidpointRounding.AwayFromZero);
 
                 // Same estimate, but counted from the first draw in the span to
@@ -494,7 +494,7 @@ namespace Lottery_C_Sharp
             {
                 int limit1 = c.LastChangeDrawNumberCurr;
 
-                double rnd1 = (double)(c.LastChangeDrawNumberCurr - c.LastChangeDrawNumberPrev) / (double)c.XBallPrevLimit;
+                double rnd1 = (double)(c.LastChangeDrawNumberCurr - c.LastChangeDrawNumberPrev) / c.XBallPrevLimit;
                 rnd1 = Math.Round(rnd1, MidpointRounding.AwayFromZero);
 
                 // Here the span is draws 1 to sortdraws, so a span that ends before

@@ -374,7 +374,7 @@ namespace Lottery_C_Sharp
                 // Percent of the estimated time used so far, plus 100 for each time the bar has
                 // wrapped. Example: maxTime 30 gives a bar maximum of 300 ticks; at tick 150 in
                 // the second cycle the value is 50 + 100 = 150.
-                perc = (int)(((double)prog / (double)maximum) * 100) + cycle * 100;
+                perc = (int)(((double)prog / maximum) * 100) + cycle * 100;
 
                 // When the bar reaches its maximum, the count of full cycles goes up and the bar
                 // restarts at 0. A run that outlasts the estimate keeps showing progress and
@@ -666,7 +666,7 @@ namespace Lottery_C_Sharp
             string game_str = combosTableName;
             // The new stored time is the old estimate scaled by the percent actually reached,
             // rounded up. Example: maxTime 40 at 135 % gives 54; at 20 % it gives 8.
-            int vv = (int)Math.Ceiling(maxTime * (maxPercent / (double)100));
+            int vv = (int)Math.Ceiling(maxTime * (maxPercent / 100.0));
             newMaxTime = vv;
             int nt = newMaxTime;
             string s = "UPDATE " + game_str +
@@ -684,7 +684,7 @@ namespace Lottery_C_Sharp
             int res = 0;
             DataOps op = new DataOps(c, "Matches");
             int vv = (int)Math.Ceiling(maxTime *
-                    (maxPercent / (double)100));
+                    (maxPercent / 100.0));
             newMaxTime = vv;
             int nt = newMaxTime; 
             string sql_statement = "UPDATE Matches SET MatchesTime = " + nt +
@@ -699,7 +699,7 @@ namespace Lottery_C_Sharp
             int res = 0;
             DataOps op = new DataOps(c, "Matches");
             int vv = (int)Math.Ceiling(maxTime *
-                    (maxPercent / (double)100));
+                    (maxPercent / 100.0));
             newMaxTime = vv;
             int nt = newMaxTime;
             string sql_statement = "UPDATE Matches SET Rand" + rand_time + "Time = " + nt +
@@ -714,7 +714,7 @@ namespace Lottery_C_Sharp
             int res = 0;
             DataOps op = new DataOps(c, "Matches20");
             int vv = (int)Math.Ceiling(maxTime *
-                    (maxPercent / (double)100));
+                    (maxPercent / 100.0));
             newMaxTime = vv;
             int nt = newMaxTime;
             string sql_statement = "";
