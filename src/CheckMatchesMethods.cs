@@ -107,7 +107,6 @@ namespace Lottery_C_Sharp
             Dialog_Check_Matches f = new Dialog_Check_Matches(this);  // pass this as the parent class object
 
             string str = "";
-            string str2 = "";
             string str3 = "";
             string str4 = "";
             string str5 = "";
@@ -120,8 +119,7 @@ namespace Lottery_C_Sharp
                 str = str + "This option will check your numbers against the stored numbers from the input file." + "\r\n\r\n";
                 str = str + "It will find if the entered numbers have 2, 3, 4, 5, 6, 7 or 8 number matches from the" + "\r\n";
                 str = str + "previous drawings.";
-                str2 = str;
-                f.label1.Text = str2;
+                f.label1.Text = str;
 
                 str6 = this.Numbers.ToString();
             }
@@ -130,8 +128,7 @@ namespace Lottery_C_Sharp
                 str = "Enter your numbers to check for matches with the previously drawn numbers." + "\r\n\r\n";
                 str = str + "Make sure there are spaces between the numbers." + "\r\n\r\n";
                 str = str + "This option will check your numbers against the stored numbers from the input file." + "\r\n\r\n";
-                str2 = str;
-                f.label1.Text = str2;
+                f.label1.Text = str;
 
                 // This value is replaced right away, because the large-pick count shown is 50 when
                 // the number range reaches 99 and 10 otherwise.
@@ -154,8 +151,7 @@ namespace Lottery_C_Sharp
                 str = str + "This option will check your numbers against the stored numbers from the input file." + "\r\n\r\n";
                 str = str + "It will find if the entered numbers have 2, 3, 4, 5, 6, 7 or 8 number matches from the" + "\r\n";
                 str = str + "previous drawings.";
-                str2 = str;
-                f.label1.Text = str2;
+                f.label1.Text = str;
 
                 str6 = this.Numbers.ToString();
             }
@@ -165,8 +161,7 @@ namespace Lottery_C_Sharp
                 str = str + "for the past year." + "\r\n\r\n";
                 str = str + "Make sure there are spaces between the numbers." + "\r\n\r\n";
                 str = str + "This option will check your numbers against the stored numbers from the input file." + "\r\n\r\n";
-                str2 = str;
-                f.label1.Text = str2;
+                f.label1.Text = str;
 
                 str6 = this.Numbers_lm.ToString();
 

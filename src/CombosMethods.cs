@@ -348,11 +348,9 @@ namespace Lottery_C_Sharp
 			}
 			u.OlderCPUs = olderCPUS;
 
-			int combo_trim_max = combosTrimInput;
-			int combo_random_max = COMBOS_RANDOM_MAX;
             // The expected run time is looked up by game, method flag, trim value and random
             // count. These four values must match the ones combos_test writes.
-            u.maxTime = u.readMaxTimesCombosDB(Game, gameFlag, combo_trim_max, combo_random_max);
+            u.maxTime = u.readMaxTimesCombosDB(Game, gameFlag, combosTrimInput, COMBOS_RANDOM_MAX);
             // Utilities gets this instance so that its task can call back into the trim, match and
             // analysis steps.
             u.cm = this;
@@ -416,7 +414,6 @@ namespace Lottery_C_Sharp
             file.WriteLine(temp1);
 
             combosOK = true;
-            string gGame2 = c.Game;
 
             Stop_Watch s = new Stop_Watch();
 
@@ -661,7 +658,6 @@ namespace Lottery_C_Sharp
 		    if (Numbers != CombosMethods.COMBOS_LIMIT) {
 				chk.checkMatchesHistory();
                 chk.checkMatchesHistoryOutput();
-                string final_check_matches_path = outputFolderGame + "checkmatcheshistory.txt";
 		    } else {
                 Console.WriteLine("This far before checkMatchesHistory_lm ...");
                 chk.checkMatchesHistory_lm();
@@ -780,7 +776,6 @@ namespace Lottery_C_Sharp
 		    if (Numbers != CombosMethods.COMBOS_LIMIT) {
 				chk.checkMatchesHistory();
                 chk.checkMatchesHistoryOutput();
-                string final_check_matches_path = outputFolderGame + "checkmatcheshistory.txt";
 		    } else {
                 chk.checkMatchesHistory_lm();
 		    }
@@ -1103,16 +1098,12 @@ namespace Lottery_C_Sharp
             _flag = true;
             _flag2 = true;
 
-            // tempO only collects text and is never shown or written.
-            string tempO = "indexex = ";
             for (i = 1; i <= NumCurrLimit; i++) 
             {
 
                 countin[i] = am.WindowTotalCombos[i];
             
             }
-
-            tempO = "idx = ";
 
             int i2 = 0;
             for (i = 1; i <= Numbers; i++) {
@@ -1123,8 +1114,6 @@ namespace Lottery_C_Sharp
 
                 indi[i] = id;
                 i2++;
-
-                tempO += id.ToString() + " ";
             }
             
             if (Numbers == 5) 
@@ -1547,8 +1536,6 @@ namespace Lottery_C_Sharp
 
             am.analysisNumbersWindows(divideRanges);
 
-            string tempO = "";
-
             int start = 1;
             // A limit of 99 means the numbers start at 0, so the copy starts at index 0.
             if (NumCurrLimit == 99) {
@@ -1559,7 +1546,6 @@ namespace Lottery_C_Sharp
             {
 
                 countin[i] = am.WindowTotalCombos[i];
-                tempO = tempO + countin[i].ToString() + " ";
             
             }
 

@@ -505,13 +505,11 @@ namespace Lottery_C_Sharp
         /// </summary>
         public void check_DB_Paths(string mode)
         {
-            string DB_File = DB_Path;
-
             string src_path = appStart_DB_Path + DB_Name;
 
-            if (File.Exists(DB_File) == false)
+            if (File.Exists(DB_Path) == false)
             {
-                File.Copy(src_path, DB_File);
+                File.Copy(src_path, DB_Path);
             }
         }
         public void SQLITE_Connect()

@@ -106,8 +106,7 @@ namespace Lottery_C_Sharp
             if (matchesOption != "")
             {
                 Utilities u = new Utilities();
-                string tMatches = "matches";
-                u.maxMethod = tMatches;
+                u.maxMethod = "matches";
                 u.maxTime  = u.readMaxTimesMatchesDB(Game);
                 // Without a max-time record for the game, nothing is processed and false is
                 // returned.

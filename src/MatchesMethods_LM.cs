@@ -205,8 +205,6 @@ namespace Lottery_C_Sharp
 
         public bool matches()
         {
-            bool b = false;
-
             // Only these two games get random tickets before the input dialog opens. This method
             // always returns false.
             if (this.Game == "Brazilian LotoMania")
@@ -223,7 +221,7 @@ namespace Lottery_C_Sharp
             }
 
             this.matchesInput();
-            return b;
+            return false;
         }
 
          // task

@@ -224,9 +224,8 @@ namespace Lottery_C_Sharp
                 line = "Select YES if you like to select how many draws to include in calculations?\r\n\r\n" +
 "Select No just to use the default total draws." +
  " You will not see this prompt again for the rest of this session.";
-                string msg = line;
                 string title = "Select number of draws?";
-                if (MessageBox.Show(msg, title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                if (MessageBox.Show(line, title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     this.selectDraws();
                 else
                 {
@@ -732,9 +731,8 @@ namespace Lottery_C_Sharp
             mes = @"Select Yes to update the numbers history file from the web." + "\r\n\r\n" +
            "If so, give it a minute to complete." + "\r\n\r\n" +
            "Select No to update manually.";
-            string msg = mes;
             string title = "Download from the web?";
-            if (MessageBox.Show(msg, title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if (MessageBox.Show(mes, title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 try
                 {
@@ -814,9 +812,8 @@ namespace Lottery_C_Sharp
                         MessageBox.Show(mes);
 
                         mes = "Would you like to add some more numbers?";
-                        msg = mes;
                         title = "Add more numbers?";
-                        if (MessageBox.Show(msg, title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                        if (MessageBox.Show(mes, title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                             updCont = true;
                         else
                         {
@@ -847,9 +844,8 @@ namespace Lottery_C_Sharp
         {
             {
                 string mes = "Would you like to open the numbers history file now to see the changes?";
-                string msg = mes;
                 string title = "Open numbers history file?";
-                if (MessageBox.Show(msg, title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                if (MessageBox.Show(mes, title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     this.openInputFile();
                 }

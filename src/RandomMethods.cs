@@ -81,18 +81,15 @@ namespace Lottery_C_Sharp
         }
         public bool randomAnalyze2()
         {
-            bool boolResult = false;
             randomAnalyzeInput();
-            return boolResult;
+            return false;
         }
         public bool randomAnalyze2Task()
         {
 
             bool boolResult = false;
-            string outputmsgInput;
             Headers h = new Headers(c);
-            outputmsgInput = h.randomAnalyze_intro();
-            MessageBox.Show(outputmsgInput);
+            MessageBox.Show(h.randomAnalyze_intro());
 
             combosOK = true;
             if (combosOK)
@@ -101,12 +98,10 @@ namespace Lottery_C_Sharp
                 randomAnalyzeGenerator(combosSortsizeInput);
 
                 Utilities u = new Utilities();
-                string maxMethod = "rand_check";
-                u.maxMethod = maxMethod;
-                string maxMethodFlags = randOpsTrim;
+                u.maxMethod = "rand_check";
                 // If no stored max time is found, the run stops here before doTask, after the
                 // combos have already been generated.
-                u.maxTime = u.readMaxTimesRandomDB(Game, maxMethodFlags);
+                u.maxTime = u.readMaxTimesRandomDB(Game, randOpsTrim);
                 if (u.maxFound == false)
                 {
                     MessageBox.Show("Cannot process the data...");
@@ -497,10 +492,10 @@ namespace Lottery_C_Sharp
             aLine = aLine + " " + rng_max.ToString() + " " + passVar;
             aLine = aLine + " " + NumCurrLimit.ToString() + ", ";
             passVar = "for the";
-            aLine = aLine = aLine + passVar;
+            aLine = aLine + passVar;
             aLine = aLine + " " + Numbers.ToString() + " ";
             passVar = "pick numbers.";
-            aLine = aLine = aLine + passVar + "\r\n\r\n";
+            aLine = aLine + passVar + "\r\n\r\n";
             sw.WriteLine(aLine);
             int x01 = 1;
             if (Numbers == 20 && NumCurrLimit == MAX_NUMLIMIT)
@@ -515,11 +510,7 @@ namespace Lottery_C_Sharp
                 if (i1_index < 1000) { aLine = aLine + " "; }
                 if (i1_index < 10000) { aLine = aLine + " "; }
                 if (i1_index < 100000) { aLine = aLine + " "; }
-                long lVar;
-                string strVar;
-                lVar = i1_index;
-                strVar = Convert.ToString(lVar);
-                aLine = aLine +  "  " + strVar;
+                aLine = aLine +  "  " + Convert.ToString(i1_index);
             }
             sw.WriteLine("\r\n" + aLine);
 
@@ -531,11 +522,7 @@ namespace Lottery_C_Sharp
                 if (sortnums[i1_index,1] < 1000) { aLine = aLine + " "; }
                 if (sortnums[i1_index,1] < 10000) { aLine = aLine + " "; }
                 if (sortnums[i1_index,1] < 100000) { aLine = aLine + " "; }
-                long lVar;
-                string strVar;
-                lVar = sortnums[i1_index,1];
-                strVar = Convert.ToString(lVar);
-                aLine = aLine + "  " + strVar;
+                aLine = aLine + "  " + Convert.ToString(sortnums[i1_index,1]);
             }
             sw.WriteLine("\r\n" + aLine);
 
@@ -547,11 +534,7 @@ namespace Lottery_C_Sharp
                 if (sortnums[i1_index,2] < 1000) { aLine = aLine + " "; }
                 if (sortnums[i1_index,2] < 10000) { aLine = aLine + " "; }
                 if (sortnums[i1_index,2] < 100000) { aLine = aLine + " "; }
-                long lVar;
-                string strVar;
-                lVar = sortnums[i1_index,2];
-                strVar = Convert.ToString(lVar);
-                aLine = aLine + "  " + strVar;
+                aLine = aLine + "  " + Convert.ToString(sortnums[i1_index,2]);
             }
             sw.WriteLine("\r\n" + aLine + "\r\n");
             sw.WriteLine("\r\n\r\n");

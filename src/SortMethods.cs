@@ -135,22 +135,17 @@ namespace Lottery_C_Sharp
         /// </summary>
         public bool sortNumbers()
         {
-            bool rec = false;
-            
             sortInput();
 
-            return rec;
+            return false;
         }
 
         public bool sortNumbersTask()
         {
-            bool rec = false;
-
             sort(sortsizeInput);
             outputSort();
-            rec = true;
 
-            return rec;
+            return true;
         }
 
         //
@@ -739,8 +734,7 @@ namespace Lottery_C_Sharp
 
             outputFILE.WriteLine(text);
 
-            int size = 1;
-            text = "Rank     Numbers " + size.ToString() + "-" + c.Numbers.ToString() + "   Totals";
+            text = "Rank     Numbers 1-" + c.Numbers.ToString() + "   Totals";
             if (c.GameBalls > 0)
             {
                 text += "       " + c.GameBallName + "   Totals\r\n\r\n";

@@ -666,11 +666,9 @@ namespace Lottery_C_Sharp
             string game_str = combosTableName;
             // The new stored time is the old estimate scaled by the percent actually reached,
             // rounded up. Example: maxTime 40 at 135 % gives 54; at 20 % it gives 8.
-            int vv = (int)Math.Ceiling(maxTime * (maxPercent / 100.0));
-            newMaxTime = vv;
-            int nt = newMaxTime;
+            newMaxTime = (int)Math.Ceiling(maxTime * (maxPercent / 100.0));
             string s = "UPDATE " + game_str +
-                " SET Time=" + nt +
+                " SET Time=" + newMaxTime +
                 " WHERE Method = '" + sqlQuote(method, '\'') + "'"
                 + " AND Trim = " + trim
                 + " AND Random = " + random;
@@ -683,11 +681,9 @@ namespace Lottery_C_Sharp
         {
             int res = 0;
             DataOps op = new DataOps(c, "Matches");
-            int vv = (int)Math.Ceiling(maxTime *
+            newMaxTime = (int)Math.Ceiling(maxTime *
                     (maxPercent / 100.0));
-            newMaxTime = vv;
-            int nt = newMaxTime; 
-            string sql_statement = "UPDATE Matches SET MatchesTime = " + nt +
+            string sql_statement = "UPDATE Matches SET MatchesTime = " + newMaxTime +
                     " WHERE Game = \"" + sqlQuote(Game, '"') + "\"";
             res = op.Execute(sql_statement);
             Console.WriteLine("editMaxTimesMatchesDB result = " + res);
@@ -698,11 +694,9 @@ namespace Lottery_C_Sharp
         {
             int res = 0;
             DataOps op = new DataOps(c, "Matches");
-            int vv = (int)Math.Ceiling(maxTime *
+            newMaxTime = (int)Math.Ceiling(maxTime *
                     (maxPercent / 100.0));
-            newMaxTime = vv;
-            int nt = newMaxTime;
-            string sql_statement = "UPDATE Matches SET Rand" + rand_time + "Time = " + nt +
+            string sql_statement = "UPDATE Matches SET Rand" + rand_time + "Time = " + newMaxTime +
                     " WHERE Game = \"" + sqlQuote(Game, '"') + "\"";
             res = op.Execute(sql_statement);
             Console.WriteLine("editMaxTimesRandomDB result = " + res);
@@ -713,19 +707,18 @@ namespace Lottery_C_Sharp
         {
             int res = 0;
             DataOps op = new DataOps(c, "Matches20");
-            int vv = (int)Math.Ceiling(maxTime *
+            newMaxTime = (int)Math.Ceiling(maxTime *
                     (maxPercent / 100.0));
-            newMaxTime = vv;
-            int nt = newMaxTime;
             string sql_statement = "";
             if (game == "USA New York Pick 10" ||
                  game == "Brazilian LotoMania")
             {
                 // Time rows are keyed by begin_LM, while Total rows use the begin argument. The
-                // Time value is nt, which is derived from maxTime and maxPercent, not from total.
+                // Time value is newMaxTime, which is derived from maxTime and maxPercent, not from
+                // total.
                 if (mode == "Time")
                 {
-                    sql_statement = "UPDATE Matches_20_Times SET Time = " + nt +
+                    sql_statement = "UPDATE Matches_20_Times SET Time = " + newMaxTime +
                                 " WHERE Begin = " + begin_LM;
                 }
                 else if (mode == "Total")
@@ -740,7 +733,7 @@ namespace Lottery_C_Sharp
             {
                 if (mode == "Time")
                 {
-                    sql_statement = "UPDATE Matches_Take5_Times SET Time = " + nt +
+                    sql_statement = "UPDATE Matches_Take5_Times SET Time = " + newMaxTime +
                                 " WHERE Begin = " + begin_LM;
                 }
                 else if (mode == "Total")
@@ -754,7 +747,7 @@ namespace Lottery_C_Sharp
             {
                 if (mode == "Time")
                 {
-                    sql_statement = "UPDATE Matches_Quina_Times SET Time = " + nt +
+                    sql_statement = "UPDATE Matches_Quina_Times SET Time = " + newMaxTime +
                                 " WHERE Begin = " + begin_LM;
                 }
                 else if (mode == "Total")
@@ -835,11 +828,9 @@ namespace Lottery_C_Sharp
                 // static property.
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
 
-                string besite = remoteSiteVersion + versionFile;
-                string thePath = theFile;
                 using (WebClient client = new WebClient())
                 {
-                    client.DownloadFile(besite, thePath);
+                    client.DownloadFile(remoteSiteVersion + versionFile, theFile);
                 }
             }
             catch (System.Exception)

@@ -85,8 +85,7 @@ namespace Lottery_C_Sharp
     } 
     
 public void msgBox(string input, int[]returns){
-    string message = input;
-    System.Windows.Forms.MessageBox.Show(message);
+    System.Windows.Forms.MessageBox.Show(input);
 } 
 
 
