@@ -269,14 +269,7 @@ namespace Lottery_C_Sharp.Tests
             Config c = Game("USA New York Pick 10", Range(1, 20), Range(21, 40));
             MatchesMethods_LM mm = new MatchesMethods_LM(c);
 
-            try
-            {
-                mm.matches();
-            }
-            catch (NotImplementedException)
-            {
-                // the options dialog is another issue's placeholder
-            }
+            mm.matches();
             foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
             {
                 f.Close();
