@@ -1785,7 +1785,7 @@ namespace Lottery_C_Sharp
                 amount2 = combosTotal;
             }
 
-            bool bo;
+            bool printRow;
             // The band gets wider by as much as the chosen trim is below the maximum. The
             // 20-number game and Analysis use no extra width.
             int count_diff = CombosTrimMax - combosTrimInput;
@@ -1809,16 +1809,16 @@ namespace Lottery_C_Sharp
 
             for (i = 1; i <= amount2; i++) 
             {
-			    bo = false;
+			    printRow = false;
 			    int match = bestCombos[i,matchesBit];
 			    int count2 = bestCombos[i,countBit];
 			    if (doAnalysis == false) {
-			    	bo = true;
+			    	printRow = true;
                 } else if ((match == analyzeNumbers) && (count2 >= (analyzeCount - (count_diff + averageMatchesWindow))) && (count2 <= (analyzeCount + (count_diff + averageMatchesWindow)))) {
-			    	bo = true;
+			    	printRow = true;
 			    }
 
-                if (bo == true) {
+                if (printRow == true) {
                     temp1 = i.ToString();
 
 			        if (i < 10) {

@@ -535,23 +535,23 @@ namespace Lottery_C_Sharp
 			        while (b)
 			        {
 				        int k;
-				        bool b1 = false;
+				        bool changed = false;
 				        // Each new value is checked against every earlier column in the same row.
-				        // If any value had to be redrawn, b1 is set and the whole backward scan
-				        // runs again. A redrawn value can equal a column that was already checked,
-				        // so one pass is not enough. The loop ends only when a full scan finds no
-				        // clash.
+				        // If any value had to be redrawn, changed is set and the whole backward
+				        // scan runs again. A redrawn value can equal a column that was already
+				        // checked, so one pass is not enough. The loop ends only when a full scan
+				        // finds no clash.
 				        for (k = i - 1; k >= 1; k--)
 				        {
                             // run the while loop again, and this time we will have another value for the i
 					        while (this.randomNumbers[j,i] == this.randomNumbers[j,k])
 					        {
 						        this.randomNumbers[j,i] = random.Next(i1, i_limit); // generate another #, if same # is there
-						        b1 = true;
+						        changed = true;
 					        }
 				        }
 
-                        if (!b1) break;
+                        if (!changed) break;
 			        }
 		        }
 	        }

@@ -113,7 +113,7 @@ public string sorts(int sortsizeInput){
         String returnMe = "";
         // Utilities is created only for the statistics lookup below, and a new instance is made on
         // every call.
-        Utilities me = new Utilities();
+        Utilities u = new Utilities();
         
         if (game == "USA Powerball"){                 
             returnMe = matches_5_1();
@@ -195,7 +195,7 @@ public string sorts(int sortsizeInput){
      if ((game != "USA New York Pick 10") && (game != "Brazilian LotoMania"))   {
         // The value comes back as a whole number and is printed as a percentage as it stands.
         // Example: 37 becomes "37 % of the time".
-        int lessThanTwo = me.readMatchesStatsDB(game);        
+        int lessThanTwo = u.readMatchesStatsDB(game);        
         String lessThanTwoString = lessThanTwo.ToString();       
         returnMe = returnMe + "Less than 2 matches were found " + lessThanTwoString + 
                                    " % of the time.\r\n\r\n";         
